@@ -1,0 +1,9 @@
+namespace TeldaFen.Client.Infrastructure.Layout
+{
+    /// <summary>
+    /// Holds no members; the shown code never references this type.
+    /// </summary>
+    class CUtilMessageDefine
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TeldaFen.Client.LogOnModule
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class CUtilMessageDefine
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TeldaFen.Client.MessageContentPart
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class CUtilMessageDefine
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TeldaFen.Client.MessageListPart
+{
+    public enum SortOrder
+    {
+        None,
+        Ascending,
+        Descending
+    }
+}
