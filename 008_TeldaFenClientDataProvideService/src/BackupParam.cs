@@ -29,7 +29,7 @@ namespace TeldaFen.Client.DataProvideService {
 		private bool _isEnabled = true;
 		private DateTime _lastRunDateTime = DataStructProvideService.MIN_DATETIME;
 		private DateTime _modifyDateTime = DataStructProvideService.MIN_DATETIME;
-		private BackupRunState _lastRunState = BackupRunState.NoError;
+		private BackupRunState _lastRunState = BackupRunState.Success;
 		private bool _isOverwriteMode = true;
 
 

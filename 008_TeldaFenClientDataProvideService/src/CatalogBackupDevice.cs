@@ -1,5 +1,4 @@
 using System;
-using TeldaFen.Client.Infrastructure.Interface.Services.PackageService;
 using TeldaFen.Client.Infrastructure.Interface.Services;
 using TeldaFen.Client.Infrastructure.Interface.Constants;
 using TeldaFen.Interface;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TeldaFen.Client.Infrastructure.Interface.Services.PackageService;
 using TeldaFen.Client.Infrastructure.Interface.Services;
 using TeldaFen.Client.Infrastructure.Interface.Constants;
 using TeldaFen.Interface;

@@ -24,7 +24,7 @@ namespace TeldaFen.Client.DataProvideService {
         /// <summary>
         /// This default never takes effect, because the constructor always assigns the state.
         /// </summary>
-        MissionState _state = MissionState.Runing;
+        MissionState _state = MissionState.Processing;
         string _errMsg = "";
         #endregion
 

@@ -1,0 +1,6 @@
+namespace TeldaFen.Client.Infrastructure.Interface.Constants
+{
+    public class CommandNames
+    {
+    }
+}
