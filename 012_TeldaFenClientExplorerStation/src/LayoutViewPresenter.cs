@@ -50,7 +50,7 @@ namespace TeldaFen.Client.ExplorerStation
         /// Any folder display switches back from the recycle bin to the file list; the search panel
         /// shows only for smart folders.
         /// </summary>
-        [EventSubscription(EventTopicNames.DisplayFolderContent, ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription(EventTopicNames.DisplayFolderContent, Thread = ThreadOption.UserInterface)]
         public void OnDisplayFolderContent(object sender, EventArgs<IFolder> eventArgs)
         {
             View.EnableSearchPanel(eventArgs.Data.Type == FolderType.SmartFolder);
@@ -61,7 +61,7 @@ namespace TeldaFen.Client.ExplorerStation
         /// StationSelected is broadcast to both stations; the ID check keeps the other station from
         /// adding its commands too.
         /// </summary>
-        [EventSubscription(EventTopicNames.StationSelected, ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription(EventTopicNames.StationSelected, Thread = ThreadOption.UserInterface)]
         public void OnStationSelected(object sender, EventArgs<string> eventArgs)
         {
             if (eventArgs.Data != WorkItem.ID)
@@ -94,7 +94,7 @@ namespace TeldaFen.Client.ExplorerStation
         /// Mirrors OnStationSelected: only the station being left removes everything it added to
         /// the shell.
         /// </summary>
-        [EventSubscription(EventTopicNames.StationDeselecting, ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription(EventTopicNames.StationDeselecting, Thread = ThreadOption.UserInterface)]
         public void OnStationDeselecting(object sender, EventArgs<string> eventArgs)
         {
             if (eventArgs.Data != WorkItem.ID)

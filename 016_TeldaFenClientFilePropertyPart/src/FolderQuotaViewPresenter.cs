@@ -98,7 +98,7 @@ namespace TeldaFen.Client.FilePropertyPart
         }
 
         //保存文件夹配额    
-        [EventSubscription("SavePropertyWindowValue", ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription("SavePropertyWindowValue", Thread = ThreadOption.UserInterface)]
         public void OnSavePropertyWindowValue(object sender, EventArgs eventArgs)
         {
             if (ModifyFlag)
@@ -109,7 +109,7 @@ namespace TeldaFen.Client.FilePropertyPart
             }
         }
 
-        [EventSubscription("PropertyPagesReadonlyChanged", ThreadOption = ThreadOption.UserInterface)]
+        [EventSubscription("PropertyPagesReadonlyChanged", Thread = ThreadOption.UserInterface)]
         public void OnPropertyPagesReadonlyChanged(object sender, EventArgs eventArgs)
         {
             View.ReadOnly = ReadOnly;

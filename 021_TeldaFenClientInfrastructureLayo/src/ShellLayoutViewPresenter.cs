@@ -263,7 +263,7 @@ namespace TeldaFen.Client.Infrastructure.Layout
 		#endregion
 
 		#region 事件订阅
-		[EventSubscription("BeforeLogOff", Thread = ThreadOption.Caller)]
+		[EventSubscription("BeforeLogOff", Thread = ThreadOption.Publisher)]
 		public void OnBeforeLogOff(object sender, System.EventArgs eventArgs)
 		{
 			// Runs on the publishing thread, so the keep-alive flag is already cleared before

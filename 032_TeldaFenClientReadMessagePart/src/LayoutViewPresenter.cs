@@ -1,5 +1,4 @@
 using TeldaFen.Client.Infrastructure.Interface;
-using Microsoft.Practices.CompositeUI.Eventing;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using TeldaFen.Client.MessageContentPart;
