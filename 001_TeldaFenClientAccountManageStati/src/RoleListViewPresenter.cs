@@ -64,7 +64,7 @@ namespace TeldaFen.Client.AccountManageStation
         [EventSubscription("LogOnStateChanged", ThreadOption.UserInterface)]
         public void OnLogOnStateChanged(object sender, EventArgs<TeldaFen.Interface.LogOnResult> eventArgs)
         {
-            if (eventArgs.Data == LogOnResult.LogOnSuccess)// 登录成功时显示角色
+            if ((eventArgs.Data == LogOnResult.SuccessNormal || eventArgs.Data == LogOnResult.SuccessAdmin))// 登录成功时显示角色
             {
                 View.Display(AccountManageService.GetRoles());
             }

@@ -85,7 +85,7 @@ namespace TeldaFen.Client.AccountManageStation
         [EventSubscription("LogOnStateChanged", ThreadOption.UserInterface)]
         public void OnLogOnStateChanged(object sender, EventArgs<TeldaFen.Interface.LogOnResult> eventArgs)
         {
-            if (eventArgs.Data == LogOnResult.LogOnSuccess)// 登录成功时显示用户
+            if ((eventArgs.Data == LogOnResult.SuccessNormal || eventArgs.Data == LogOnResult.SuccessAdmin))// 登录成功时显示用户
             {
                 View.Display(AccountManageService.GetUsers());
             }
@@ -204,7 +204,7 @@ namespace TeldaFen.Client.AccountManageStation
         /// </summary>
         internal string GetUserLogonAddress(int userId)
         {
-            if (LogOnService.State == LogOnResult.LogOnSuccess)
+            if ((LogOnService.State == LogOnResult.SuccessNormal || LogOnService.State == LogOnResult.SuccessAdmin))
             {
                 IEnumerable<TeldaFen.Interface.IClientInfo> users = systemService.GetAllClientInfos();
                 foreach (TeldaFen.Interface.IClientInfo info in users)

@@ -48,10 +48,10 @@ namespace TeldaFen.Client.BackupStation
             _copyMode = _backupParam.CopyMode.ToString();
             switch (_backupParam.CopyMode)
             {
-                case BackupCopyMode.BackupCopy:
+                case BackupCopyMode.Copy:
                     _copyMode = Resources.BackupCopy;
                     break;
-                case BackupCopyMode.BackupMove:
+                case BackupCopyMode.Move:
                     _copyMode = Resources.BackupMove;
                     break;
                 default:
@@ -111,11 +111,11 @@ namespace TeldaFen.Client.BackupStation
             get
             {
                 // Read live from the param each time, unlike schedule and copy mode.
-                if (_backupParam.LastRunState == BackupRunState.BackupSuccess)
+                if (_backupParam.LastRunState == BackupRunState.Success)
                 {
                     return Resources.Success;
                 }
-                else if (_backupParam.LastRunState == BackupRunState.BackupFailure)
+                else if (_backupParam.LastRunState == BackupRunState.Failure)
                 {
                     return Resources.Failure;
                 }

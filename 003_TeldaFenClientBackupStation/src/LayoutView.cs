@@ -86,7 +86,7 @@ namespace TeldaFen.Client.BackupStation
             DevExpress.XtraEditors.Controls.LookUpColumnInfo colName = new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Value");
             this.cmbScheduleType.Properties.Columns.Add(colName);
             this.cmbScheduleType.EditValue = string.Empty;
-            this.cmbScheduleType.EditValue = (int)BackupScheduleType.Once;
+            this.cmbScheduleType.EditValue = (int)BackupScheduleType.SpecialTime;
         }
         void InitBackupTypeComboBox()
         {
@@ -98,7 +98,7 @@ namespace TeldaFen.Client.BackupStation
             DevExpress.XtraEditors.Controls.LookUpColumnInfo colName = new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Value");
             this.cmbBackupType.Properties.Columns.Add(colName);
 
-            this.cmbBackupType.EditValue = (int)BackupCopyMode.Incremental;
+            this.cmbBackupType.EditValue = (int)BackupCopyMode.Copy;
         }
         void RefreshWeekMonthComboBox()
         {
@@ -171,8 +171,8 @@ namespace TeldaFen.Client.BackupStation
 
             // The Restore button is enabled only for administrators, and only when
             // MountBackupDevice(null) returns 1. It is checked again after each mount attempt.
-            this.btnRestore.Enabled = _presenter.LogOnSvc.State == LogOnResult.Administrator && _presenter.BackupService.MountBackupDevice(null) == 1;
-            this.btnMount.Enabled = _presenter.LogOnSvc.State == LogOnResult.Administrator;
+            this.btnRestore.Enabled = _presenter.LogOnSvc.State == LogOnResult.SuccessAdmin && _presenter.BackupService.MountBackupDevice(null) == 1;
+            this.btnMount.Enabled = _presenter.LogOnSvc.State == LogOnResult.SuccessAdmin;
         }
         private void InitEvent()
         {
@@ -316,7 +316,7 @@ namespace TeldaFen.Client.BackupStation
             {
                 // Administrators see every job; other users see only jobs whose UserId matches
                 // their own Id.
-                if (_presenter.LogOnSvc.State != LogOnResult.Administrator && _presenter.LogOnSvc.Me.Id != job.UserId)
+                if (_presenter.LogOnSvc.State != LogOnResult.SuccessAdmin && _presenter.LogOnSvc.Me.Id != job.UserId)
                     continue;
                 BackupJobRow jobRow = new BackupJobRow(job);
                 this.backupJobRowBindingSource.Add(jobRow);
@@ -339,7 +339,7 @@ namespace TeldaFen.Client.BackupStation
             this._enableDateChangedTrigger = true;
             this.timeBackup.Time = DateTime.Now;
             this.cmbScheduleType.EditValue = (int)BackupScheduleType.Manual;
-            this.cmbBackupType.EditValue = (int)BackupCopyMode.Incremental;
+            this.cmbBackupType.EditValue = (int)BackupCopyMode.Copy;
             this.checkOverwrite.Checked = true;
             RefreshWeekMonthComboBox();
         }
@@ -354,7 +354,7 @@ namespace TeldaFen.Client.BackupStation
             param.CopyMode = (BackupCopyMode)this.cmbBackupType.EditValue;
             // A full copy is always saved with a Manual schedule, whatever cmbScheduleType shows.
             // forceManual has the same effect for any copy mode.
-            if(forceManual || param.CopyMode == BackupCopyMode.Full)
+            if(forceManual || param.CopyMode == BackupCopyMode.Move)
                 param.ScheduleType = BackupScheduleType.Manual;
             else
                 param.ScheduleType = (BackupScheduleType)this.cmbScheduleType.EditValue;
@@ -389,7 +389,7 @@ namespace TeldaFen.Client.BackupStation
                 IBackupParam param = job.BackupParam;
                 param.Title = this.edBackupTitle.Text;
                 param.CopyMode = (BackupCopyMode)this.cmbBackupType.EditValue;
-                if (forceManual || param.CopyMode == BackupCopyMode.Full)
+                if (forceManual || param.CopyMode == BackupCopyMode.Move)
                     param.ScheduleType = BackupScheduleType.Manual;
                 else
                     param.ScheduleType = (BackupScheduleType)this.cmbScheduleType.EditValue;
@@ -527,7 +527,7 @@ namespace TeldaFen.Client.BackupStation
                 }
                 // Runs whether the dialog was accepted or cancelled, so the button always reflects
                 // the device's current state.
-                this.btnRestore.Enabled = _presenter.LogOnSvc.State == LogOnResult.Administrator && _presenter.BackupService.MountBackupDevice(null) == 1;
+                this.btnRestore.Enabled = _presenter.LogOnSvc.State == LogOnResult.SuccessAdmin && _presenter.BackupService.MountBackupDevice(null) == 1;
             }
             catch (Exception ex)
             {

@@ -55,7 +55,7 @@ namespace TeldaFen.Client.BriefcaseStation
 
         FolderType IFolder.Type
         {
-            get { return FolderType.FileSystemFolder; }
+            get { return FolderType.Folder; }
         }
 
         bool IFolder.IsSearchable

@@ -65,7 +65,7 @@ namespace TeldaFen.Client.BriefcaseStation
 
         FolderType IFolder.Type
         {
-            get { return FolderType.SEARCH_RESULT; }
+            get { return FolderType.SearchSection; }
         }
 
         bool IFolder.IsSearchable

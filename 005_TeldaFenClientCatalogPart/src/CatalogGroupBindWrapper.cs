@@ -15,7 +15,7 @@ namespace TeldaFen.Client.CatalogPart
         public CatalogGroupBindWrapper(string name, bool notNull, bool repeatable)
         {
             _name = name;
-            _type = CatalogRowType.Group;
+            _type = CatalogRowType.GroupBegin;
             _notNull = notNull;
             _repeatable = repeatable;
         }
@@ -25,7 +25,7 @@ namespace TeldaFen.Client.CatalogPart
         /// </summary>
         public CatalogGroupBindWrapper()
         {
-            _type = CatalogRowType.GroupEnd;
+            _type = CatalogRowType.GroupBeginEnd;
         }
 
         #region ICatalogRow 成员
@@ -82,7 +82,7 @@ namespace TeldaFen.Client.CatalogPart
         {
             get 
             {
-                if (_type == CatalogRowType.GroupEnd)
+                if (_type == CatalogRowType.GroupBeginEnd)
                 {
                     return 1;
                 }

@@ -67,7 +67,7 @@ namespace TeldaFen.Client.CatalogPart
             var catalogItemWrapper = View.GetSelectedCatalogRow();
             // Deleting requires more than one row with this name, so the last repeatable row
             // stays. A group row is counted as a group.
-            if (catalogItemWrapper != null && catalogItemWrapper.Repeatable && View.IsMoreThanOneRow(catalogItemWrapper.Name, catalogItemWrapper.Type == CatalogRowType.Group) && !catalogItemWrapper.IsInGroup)
+            if (catalogItemWrapper != null && catalogItemWrapper.Repeatable && View.IsMoreThanOneRow(catalogItemWrapper.Name, catalogItemWrapper.Type == CatalogRowType.GroupBegin) && !catalogItemWrapper.IsInGroup)
                 result = true;
             return result;
         }

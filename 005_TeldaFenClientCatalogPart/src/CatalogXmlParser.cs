@@ -331,7 +331,7 @@ namespace TeldaFen.Client.CatalogPart
         {
             switch (row.Type)
             {
-                case CatalogRowType.Group:
+                case CatalogRowType.GroupBegin:
                     return string.Format(
                         "\t<Group Name=\"{0}\" AlterName=\"{1}\" NotNull=\"{2}\" Repeatable=\"{3}\">\n",
                         row.Name,
@@ -339,7 +339,7 @@ namespace TeldaFen.Client.CatalogPart
                         row.NotNull.ToString(),
                         row.Repeatable.ToString());
                 // The end tag matches the open tag emitted for the preceding Group row.
-                case CatalogRowType.GroupEnd:
+                case CatalogRowType.GroupBeginEnd:
                     return "\t</Group>\n";
                 default:
                     // Template items are self-closing and, unlike catalog attributes, carry

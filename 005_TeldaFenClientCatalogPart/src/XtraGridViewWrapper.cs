@@ -46,7 +46,7 @@ namespace TeldaFen.Client.CatalogPart
                 // GroupEnd row must close it for the nesting to come out right.
                 ICatalogRow row = _gridView.GetRow(i) as ICatalogRow;
 
-                if (row.Type == TeldaFen.Interface.CatalogRowType.Group)
+                if (row.Type == TeldaFen.Interface.CatalogRowType.GroupBegin)
                 {
                     catalog += string.Format(
                         "\t<Group Name=\"{0}\" NotNull=\"{1}\" Repeatable=\"{2}\">\n",
@@ -54,7 +54,7 @@ namespace TeldaFen.Client.CatalogPart
                         row.NotNull.ToString(),
                         row.Repeatable.ToString());
                 }
-                else if (row.Type == TeldaFen.Interface.CatalogRowType.GroupEnd)
+                else if (row.Type == TeldaFen.Interface.CatalogRowType.GroupBeginEnd)
                 {
                     catalog += "\t</Group>\n";
                 }

@@ -66,7 +66,7 @@ namespace TeldaFen.Client.CatalogStation
 
         FolderType IFolder.Type
         {
-            get { return FolderType.ATOMIC; }
+            get { return FolderType.Folder; }
         }
 
         bool IFolder.IsSearchable

@@ -61,7 +61,7 @@ namespace TeldaFen.Client.CatalogStation
 
         FolderType IFolder.Type
         {
-            get { return FolderType.SEARCH; }
+            get { return FolderType.SearchSection; }
         }
 
         bool IFolder.IsSearchable

@@ -100,7 +100,7 @@ namespace TeldaFen.Client.CatalogTempStation
         {
             string name = null, alterName = null;
 
-            CatalogRowType type = CatalogRowType.Reserved;
+            CatalogRowType type = CatalogRowType.Invalid;
             bool notNull = false, repeatable = false;
 
             foreach (XmlAttribute xa in xn.Attributes)
@@ -118,13 +118,13 @@ namespace TeldaFen.Client.CatalogTempStation
                     try
                     {
                         // Parsing ignores case. An unknown type shows a message and falls back to
-                        // Reserved, and a Reserved item is then dropped.
+                        // Invalid, and an Invalid item is then dropped.
                         type = (CatalogRowType)Enum.Parse(typeof(CatalogRowType), xa.Value, true);
                     }
                     catch (Exception ex)
                     {
                         XtraMessageBox.Show(ex.Message.ToString());
-                        type = CatalogRowType.Reserved;
+                        type = CatalogRowType.Invalid;
                     }
                 }
                 else if (xa.Name == "NotNull")
@@ -138,7 +138,7 @@ namespace TeldaFen.Client.CatalogTempStation
             }
 
             // Items with no name or no valid Type are skipped without a message.
-            if (!string.IsNullOrEmpty(name) && type != CatalogRowType.Reserved)
+            if (!string.IsNullOrEmpty(name) && type != CatalogRowType.Invalid)
             {
                 CatalogTempItemBindWrapper row = new CatalogTempItemBindWrapper(name, alterName, type, notNull, repeatable);
                 _bindSource.Add(row);

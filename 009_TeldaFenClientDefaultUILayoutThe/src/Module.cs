@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using Microsoft.Practices.CompositeUI;
 
-using TeldaFen.Client.Infrastructure.Interface.Extensions;
 using TeldaFen.Client.Infrastructure.Interface.Constants;
 
 using TeldaFen.Client.DefaultUILayoutTheme.Services;

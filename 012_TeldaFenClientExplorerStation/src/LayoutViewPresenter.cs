@@ -53,7 +53,7 @@ namespace TeldaFen.Client.ExplorerStation
         [EventSubscription(EventTopicNames.DisplayFolderContent, Thread = ThreadOption.UserInterface)]
         public void OnDisplayFolderContent(object sender, EventArgs<IFolder> eventArgs)
         {
-            View.EnableSearchPanel(eventArgs.Data.Type == FolderType.SmartFolder);
+            View.EnableSearchPanel(eventArgs.Data.Type == FolderType.SearchSection);
             View.SetViewType(ViewType.FileList);
         }
 

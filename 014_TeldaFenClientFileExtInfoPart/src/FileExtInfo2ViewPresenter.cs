@@ -106,7 +106,7 @@ namespace TeldaFen.Client.FileExtInfoPart
             base.OnViewSet();
 
             //如果当前是登录状态，那么编辑可读
-            ReadOnly = !(LogOnSvc.State == LogOnResult.Continue);
+            ReadOnly = !(LogOnSvc.State == LogOnResult.SuccessNormal || LogOnSvc.State == LogOnResult.SuccessAdmin);
         }
 
         public void OnCloseView()

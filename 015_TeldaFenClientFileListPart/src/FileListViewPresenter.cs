@@ -327,11 +327,11 @@ namespace TeldaFen.Client.FileListPart
         {
             if (IsReadonly) return false;
 
-            if (ClipBoard.State == ClipBoardState.Empty)
+            if (ClipBoard.State == ClipBoardState.Null)
                 return false;
 
-            return MoveCopyInteractiveSvc.GetDragDropEffect(ClipBoard.Items, _folder, (ClipBoard.State == ClipBoardState.Cut),
-                (ClipBoard.State == ClipBoardState.Copy)) != DragDropEffects.None;
+            return MoveCopyInteractiveSvc.GetDragDropEffect(ClipBoard.Items, _folder, (ClipBoard.State == ClipBoardState.Moved),
+                (ClipBoard.State == ClipBoardState.Copied)) != DragDropEffects.None;
         }
         /// <summary>
         /// Pasting to the paste list also needs at least one saved target.
@@ -674,8 +674,8 @@ namespace TeldaFen.Client.FileListPart
             // returns false, the clipboard keeps its items, so the same selection can be pasted
             // again.
             if (MoveCopyInteractiveSvc.MoveCopy(items, _folder,
-                (ClipBoard.State == ClipBoardState.Cut)) &&
-                ClipBoard.State == ClipBoardState.Cut)
+                (ClipBoard.State == ClipBoardState.Moved)) &&
+                ClipBoard.State == ClipBoardState.Moved)
             {
                 ClipBoard.Clear();
             }

@@ -8,13 +8,13 @@ namespace TeldaFen.Client.FileListPart
     /// </summary>
     public interface IAddMsgAttachmentFileListView
     {
-        void Init(TeldaFen.Interface.Services.IFileSystemService fileSysSvc, TeldaFen.Interface.Services.ICatalogService catalogSvc, TeldaFen.Interface.Services.IFileManageService fileMngSvc);
+        void Init(IFileSystemService fileSysSvc, TeldaFen.Interface.Services.ICatalogService catalogSvc, TeldaFen.Interface.Services.IFileManageService fileMngSvc);
         void Clear();
-        void Display(TeldaFen.Interface.Services.IFolder folder);
+        void Display(IFolder folder);
 
-        List<TeldaFen.Interface.Services.IBasicFile> SelectedFiles { get; }
-        void Add(TeldaFen.Interface.Services.IBasicFile file);
-        void Remove(TeldaFen.Interface.Services.IBasicFile file);
+        List<IBasicFile> SelectedFiles { get; }
+        void Add(IBasicFile file);
+        void Remove(IBasicFile file);
         /// <summary>
         /// Turns the view's controls on or off together.
         /// </summary>

@@ -5,16 +5,16 @@ namespace TeldaFen.Client.FileListPart
     /// </summary>
     public interface IFileListView
     {
-        void Display(TeldaFen.Interface.Services.IFolder folder);
+        void Display(IFolder folder);
 
-        System.Collections.Generic.List<TeldaFen.Interface.Services.IBasicFile> SelectedFiles { get; }
+        System.Collections.Generic.List<IBasicFile> SelectedFiles { get; }
         void Remove(string path);
         void Rename(string path, string newName);
-        void BeginLabelEdit(TeldaFen.Interface.Services.IBasicFile file);
-        void Add(TeldaFen.Interface.Services.IFolder folder);
-        void Add(TeldaFen.Interface.Services.IFile folder);
+        void BeginLabelEdit(IBasicFile file);
+        void Add(IFolder folder);
+        void Add(IFile folder);
 
-        void Refresh(TeldaFen.Interface.Services.IBasicFile file);
+        void Refresh(IBasicFile file);
         /// <summary>
         /// Tells whether the list currently holds catalog search results rather than one folder's
         /// contents.

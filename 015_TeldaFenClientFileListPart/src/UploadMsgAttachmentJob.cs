@@ -56,7 +56,7 @@ namespace TeldaFen.Client.FileListPart
                 try
                 {
                     // A false result from the engine ends the whole job, not just this file.
-                    if (!_engine.Upload(uploadInfo, new Delegates.CancelProcessDelegate(
+                    if (!_engine.Upload(uploadInfo, new CancelProcessDelegate(
                         this.CancelUploadAttachment)))
                     {
                         _bgWorker.CancelWork();

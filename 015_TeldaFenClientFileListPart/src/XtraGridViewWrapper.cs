@@ -72,7 +72,7 @@ namespace TeldaFen.Client.FileListPart {
                 bool immutable = false;
                 // Only common folders take immutability from their parent or their own catalog;
                 // other folder types start with every child mutable.
-                if ( folder.Type == FolderType.CommonFolder ) {
+                if ( folder.Type == FolderType.Folder ) {
                     immutable = FileMngSvc.ParentIsImmutable( folder.FullPath );
                     if ( !immutable ) {
                         immutable = CatalogSvc.IsHaveCatalog( folder.FullPath );
@@ -152,7 +152,7 @@ namespace TeldaFen.Client.FileListPart {
                 // Same rule as Display, but the parent check runs per item. For folders it runs
                 // only for common folders; files always run it.
                 row.Immutable = row.HaveCatalog;
-                if ( !row.HaveCatalog && folder.Type == FolderType.CommonFolder ) {
+                if ( !row.HaveCatalog && folder.Type == FolderType.Folder ) {
                     row.Immutable = FileMngSvc.ParentIsImmutable( folder.FullPath );
                 }
                 _bindSource.Add( row );

@@ -303,13 +303,13 @@ namespace TeldaFen.Client.FilePropertyPart {
 		{
 			switch (folder.Type)
 			{
-				case FolderType.DiskPartition:
+				case FolderType.HardDrive:
 					pictureBox1.Image = Properties.Resources.DiskDrive.ToBitmap();
 					break;
-				case FolderType.CDROM:
+				case FolderType.CDDrive:
 					pictureBox1.Image = Properties.Resources.CDROM.ToBitmap();
 					break;
-				case FolderType.CifsMount:
+				case FolderType.NetDrive:
 					pictureBox1.Image = Properties.Resources.NetDrive.ToBitmap();
 					break;
 				case FolderType.AFPMount:

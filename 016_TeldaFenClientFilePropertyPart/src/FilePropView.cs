@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
+using TeldaFen.Client.Infrastructure.Interface;
 
 namespace TeldaFen.Client.FilePropertyPart
 {
@@ -304,7 +305,7 @@ namespace TeldaFen.Client.FilePropertyPart
             // Shows the parent folder, not the file itself. For example, "\a\b.txt" gives "\a".
             // GetDirectoryName returns null for a root path.
             this.labelLocation.Text = _presenter.PathTranslator.ToDisplayPath(System.IO.Path.GetDirectoryName(file.FullPath));
-            this.labelSize.Text = Tools.PickSizeString(file.Size);
+            this.labelSize.Text = Tools.GenerateSizeString(file.Size);
             this.labelCreateTime.Text = file.LastModifyTime.ToString(Properties.Resources.DatetimeFormat);
             this.labelModifyTime.Text = file.LastModifyTime.ToString(Properties.Resources.DatetimeFormat);
             this.labelAccessTime.Text = file.LastModifyTime.ToString(Properties.Resources.DatetimeFormat);

@@ -146,7 +146,7 @@ namespace TeldaFen.Client.FilePropertyPart
             IFilePermission filePms = FilePermissionSvc.GetFilePermission(File.FullPath);
             // The pages are editable only for an administrator login or for the file's current
             // owner.
-            ReadOnly = (LogOnSvc.State != LogOnResult.Admin) && (LogOnSvc.Me.Id != filePms.OwnerId);
+            ReadOnly = (LogOnSvc.State != LogOnResult.SuccessAdmin) && (LogOnSvc.Me.Id != filePms.OwnerId);
 
             // The owner is set before the permission rows are added.
             View.OwnerId = filePms.OwnerId;

@@ -134,7 +134,7 @@ namespace TeldaFen.Client.FileSystemServiceModule
             while (_itemList.Count > 0)
             {
                 _currentItem = _itemList.Dequeue();
-                FireItemProcessEvent(ProcessState.Started, 0L);
+                FireItemProcessEvent(ProcessState.Start, 0L);
                 try
                 {
                     if (_currentItem.Source is IFile)
@@ -200,7 +200,7 @@ namespace TeldaFen.Client.FileSystemServiceModule
             if (_bgWorker.CancellationPending)
                 return true;
 
-            FireItemProcessEvent(ProcessState.Processing, process);
+            FireItemProcessEvent(ProcessState.Working, process);
             return false;
         }
 
@@ -260,7 +260,7 @@ namespace TeldaFen.Client.FileSystemServiceModule
                 succeed = _fileSysSvc.CopyFile(srcFile, _currentItem.TargetFolder, CancelProcess, forceOperation);
 
             if (succeed)
-                FireItemProcessEvent(ProcessState.Succeed, 0L);
+                FireItemProcessEvent(ProcessState.Done, 0L);
             return succeed;
         }
 
@@ -300,7 +300,7 @@ namespace TeldaFen.Client.FileSystemServiceModule
                     if (_isMove)
                         _movedFolders.Add(srcFolder);
                 }
-                FireItemProcessEvent(ProcessState.Succeed, 0L);
+                FireItemProcessEvent(ProcessState.Done, 0L);
             }
         }
 

@@ -1,4 +1,3 @@
-using TeldaFen.Client.Infrastructure.Interface.Command;
 
 namespace TeldaFen.Client.FileSystemServiceModule {
     /// <summary>

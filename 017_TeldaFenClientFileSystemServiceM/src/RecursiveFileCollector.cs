@@ -85,9 +85,9 @@ namespace TeldaFen.Client.FileSystemServiceModule
                 if (file.Length < cond.LengthFrom || file.Length > cond.LengthTo)
                     return false;
             }
-            // IsNot excludes only an exact name match, which is case-sensitive, because its
+            // NotEqual excludes only an exact name match, which is case-sensitive, because its
             // pattern is always "*.*".
-            if (cond.MatchMode == PatternMatchMode.IsNot)
+            if (cond.MatchMode == PatternMatchMode.NotEqual)
             {
                 if (file.Name == cond.Pattern)
                     return false;
@@ -96,24 +96,24 @@ namespace TeldaFen.Client.FileSystemServiceModule
         }
 
         /// <summary>
-        /// Turns the match mode into a file-system wildcard. For example, StartWith "rep" gives
-        /// "rep*" and HasString gives "*rep*". An empty pattern matches all files.
+        /// Turns the match mode into a file-system wildcard. For example, BeginWith "rep" gives
+        /// "rep*" and Include gives "*rep*". An empty pattern matches all files.
         /// </summary>
         private static string PickPattern(ISearchCondition cond)
         {
             switch (cond.MatchMode)
             {
-                case PatternMatchMode.HasString:
+                case PatternMatchMode.Include:
                     if (!string.IsNullOrEmpty(cond.Pattern))
                         return "*" + cond.Pattern + "*";
                     return "*.*";
-                case PatternMatchMode.WildChar:
+                case PatternMatchMode.Equal:
                     if (!string.IsNullOrEmpty(cond.Pattern))
                         return cond.Pattern;
                     return "*.*";
-                case PatternMatchMode.IsNot:
+                case PatternMatchMode.NotEqual:
                     return "*.*";
-                case PatternMatchMode.StartWith:
+                case PatternMatchMode.BeginWith:
                     if (!string.IsNullOrEmpty(cond.Pattern))
                         return cond.Pattern + "*";
                     return "*.*";

@@ -567,7 +567,7 @@ namespace TeldaFen.Client.FolderTreePart {
 
         IFolder IFolderTreeView.SearchSection {
             get {
-                TreeListNode node = FindSectionNodeInComputer(FolderType.SearchClass);
+                TreeListNode node = FindSectionNodeInComputer(FolderType.SearchSection);
                 if (node != null) {
                     return (node.Tag as NodeTag).Folder;
                 }
@@ -582,14 +582,14 @@ namespace TeldaFen.Client.FolderTreePart {
         void IFolderTreeView.RefreshComputer(IDisplaySetting setting) {
             //各个SECTION
             if (_localMode) {
-                Display(FolderType.LocalClass, setting.ShowLocal);
+                Display(FolderType.Local, setting.ShowLocal);
             }
-            Display(FolderType.PublicClass, setting.ShowPublic);
-            Display(FolderType.ExchangeClass, setting.ShowExchange);
+            Display(FolderType.PublicSection, setting.ShowPublic);
+            Display(FolderType.ExchangeSection, setting.ShowExchange);
             if (_localMode) {
                 Display(FolderType.PrivateSection, setting.ShowPrivate && _presenter.EnablePrivateSection);
-                Display(FolderType.WorkClass, setting.ShowWork);
-                Display(FolderType.SearchClass, setting.ShowSearch);
+                Display(FolderType.WorkSpace, setting.ShowWork);
+                Display(FolderType.SearchSection, setting.ShowSearch);
             }
         }
 
@@ -753,7 +753,7 @@ namespace TeldaFen.Client.FolderTreePart {
 
         private IFolder FindSectionInComputer(FolderType type) {
             IFolder computer = ((IFolderTreeView)this).Computer;
-            ReadOnlyCollection<IFolder> folders = computer.GetSubFolders();
+            IEnumerable<IFolder> folders = computer.GetSubFolders();
             foreach (IFolder folder in folders) {
                 if (folder.Type == type) {
                     return folder;

@@ -204,11 +204,11 @@ namespace TeldaFen.Client.FolderTreePart
         {
             if (this._menuFolder == null)
                 return false;
-            if (this.ClipBoard.State == ClipBoardState.Empty)
+            if (this.ClipBoard.State == ClipBoardState.Null)
                 return false;
             // A cut forces a move and a paste-list copy forces a copy. Pasting is allowed unless
             // the service reports no possible effect for this target.
-            return !(this.MoveCopyInteractiveSvc.GetDragDropEffect(ClipBoard.Items,_menuFolder , ClipBoard.State == ClipBoardState.Cut, ClipBoard.State == ClipBoardState.PasteListCopy) == DragDropEffects.None);            
+            return !(this.MoveCopyInteractiveSvc.GetDragDropEffect(ClipBoard.Items,_menuFolder , ClipBoard.State == ClipBoardState.Moved, ClipBoard.State == ClipBoardState.Copied) == DragDropEffects.None);            
         }
         private bool CanPasteToPasteList()
         {
@@ -486,7 +486,7 @@ namespace TeldaFen.Client.FolderTreePart
             List<IBasicFile> files = new List<IBasicFile>(this.ClipBoard.Items);
             // Only a successful cut empties the clipboard. Copied items stay, so they can be
             // pasted again elsewhere.
-            if (MoveCopyInteractiveSvc.MoveCopy(files, this._menuFolder, this.ClipBoard.State == ClipBoardState.Cut) && this.ClipBoard.State == ClipBoardState.Cut)
+            if (MoveCopyInteractiveSvc.MoveCopy(files, this._menuFolder, this.ClipBoard.State == ClipBoardState.Moved) && this.ClipBoard.State == ClipBoardState.Moved)
             {
                 this.ClipBoard.Clear();
             }

@@ -100,17 +100,17 @@ namespace TeldaFen.Client.Infrastructure.FTPShell
                     Cursor.Current = Cursors.Default;
 
                     // Any other result falls through and opens the client.
-                    if (logInfo.Result == LogOnResult.UsernameError)
+                    if (logInfo.Result == LogOnResult.Fail)
                     {
                         XtraMessageBox.Show("Username or password error", "Logon Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    else if (logInfo.Result == LogOnResult.Disabled)
+                    else if (logInfo.Result == LogOnResult.AccountDisabled)
                     {
                         XtraMessageBox.Show("User disabled", "Logon Fail", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    else if (logInfo.Result == LogOnResult.LoginBefore)
+                    else if (logInfo.Result == LogOnResult.AlreadyLogin)
                     {
                         XtraMessageBox.Show(Resources.AlreadyLogin, Resources.LogonFail, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;

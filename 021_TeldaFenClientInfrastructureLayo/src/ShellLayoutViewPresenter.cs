@@ -120,7 +120,7 @@ namespace TeldaFen.Client.Infrastructure.Layout
 		{
 			get
 			{
-				return this.LogOnSvc.State == LogOnResult.Admin;
+				return this.LogOnSvc.State == LogOnResult.SuccessAdmin;
 			}
 		}
 

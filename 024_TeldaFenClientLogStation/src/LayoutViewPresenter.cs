@@ -137,7 +137,7 @@ namespace TeldaFen.Client.LogStation
         /// </summary>
         private bool CanRestoreBackupFile()
         {
-            if (LogOnSvc.State != LogOnResult.Logged)
+            if (LogOnSvc.State != LogOnResult.SuccessNormal && LogOnSvc.State != LogOnResult.SuccessAdmin)
                 return false;
             bool hasTargetOp = false;
             foreach (ILogItem logitem in View.SelectedLogItems)
@@ -160,7 +160,7 @@ namespace TeldaFen.Client.LogStation
         /// </summary>
         private bool CanRestoreAllBackupFiles()//判断是否有可以恢复的制备份文件日志
         {
-            if (LogOnSvc.State != LogOnResult.Logged)
+            if (LogOnSvc.State != LogOnResult.SuccessNormal && LogOnSvc.State != LogOnResult.SuccessAdmin)
                 return false;
 
             bool hasTargetOp = false;
@@ -308,7 +308,7 @@ namespace TeldaFen.Client.LogStation
                     mission = FileManageService.GetMission(mission.Id);
                     switch (mission.State)
                     {
-                        case MissionState.Completed:
+                        case MissionState.Done:
                             break;
                     }
                 }
@@ -370,7 +370,7 @@ namespace TeldaFen.Client.LogStation
                     mission = FileManageService.GetMission(mission.Id);
                     switch (mission.State)
                     {
-                        case MissionState.Completed:
+                        case MissionState.Done:
                             break;
                     }
                 }

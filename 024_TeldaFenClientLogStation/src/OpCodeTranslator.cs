@@ -27,7 +27,7 @@ namespace TeldaFen.Client.LogStation
             // Any op code left out here gets no filter entry and is shown by enum name in the
             // grid.
             opNames[OpCodeType.None] = global::TeldaFen.Client.LogStation.Properties.Resources.OpNone;
-            opNames[OpCodeType.Logon] = global::TeldaFen.Client.LogStation.Properties.Resources.OpLogon;
+            opNames[OpCodeType.LogOn] = global::TeldaFen.Client.LogStation.Properties.Resources.OpLogon;
             opNames[OpCodeType.LogOff] = global::TeldaFen.Client.LogStation.Properties.Resources.OpLogOff;
 
             opNames[OpCodeType.CopyFile] = global::TeldaFen.Client.LogStation.Properties.Resources.OpCopyFile;
@@ -36,8 +36,8 @@ namespace TeldaFen.Client.LogStation
             opNames[OpCodeType.DeleteFile] = global::TeldaFen.Client.LogStation.Properties.Resources.OpDeleteFile;
             opNames[OpCodeType.RenameFile] = global::TeldaFen.Client.LogStation.Properties.Resources.OpRenameFile;
 
-            opNames[OpCodeType.CreateUser] = global::TeldaFen.Client.LogStation.Properties.Resources.OpCreateUser;
-            opNames[OpCodeType.CreateRole] = global::TeldaFen.Client.LogStation.Properties.Resources.OpCreateRole;
+            opNames[OpCodeType.AddUser] = global::TeldaFen.Client.LogStation.Properties.Resources.OpCreateUser;
+            opNames[OpCodeType.AddRole] = global::TeldaFen.Client.LogStation.Properties.Resources.OpCreateRole;
             opNames[OpCodeType.DeleteUser] = global::TeldaFen.Client.LogStation.Properties.Resources.OpDeleteUser;
             opNames[OpCodeType.DeleteRole] = global::TeldaFen.Client.LogStation.Properties.Resources.OpDeleteRole;
             opNames[OpCodeType.UpdateUser] = global::TeldaFen.Client.LogStation.Properties.Resources.OpUpdateUser;

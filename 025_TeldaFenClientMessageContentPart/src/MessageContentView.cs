@@ -311,11 +311,11 @@ namespace TeldaFen.Client.MessageContentPart
             {
                 radioButtonRequestAudit.Checked = true;
             }
-            if (msg.Body.Type == MessageType.AuditPass)
+            if (msg.Body.Type == MessageType.Pass)
             {
                 radioButtonPass.Checked = true;
             }
-            if (msg.Body.Type == MessageType.AuditUnpass)
+            if (msg.Body.Type == MessageType.UnPass)
             {
                 radioButtonUnpass.Checked = true;
             }
@@ -355,9 +355,9 @@ namespace TeldaFen.Client.MessageContentPart
                 }
                 if (radioButtonPass.Checked)
                 {
-                    return MessageType.AuditPass;
+                    return MessageType.Pass;
                 }
-                return MessageType.AuditUnpass;
+                return MessageType.UnPass;
             }
         }
 
@@ -440,11 +440,11 @@ namespace TeldaFen.Client.MessageContentPart
             {
                 radioButtonRequestAudit.PerformClick();
             }
-            if (msg.Body.Type == MessageType.AuditPass)
+            if (msg.Body.Type == MessageType.Pass)
             {
                 radioButtonPass.PerformClick();
             }
-            if (msg.Body.Type == MessageType.AuditUnpass)
+            if (msg.Body.Type == MessageType.UnPass)
             {
                 radioButtonNormal.PerformClick();
             }

@@ -224,7 +224,7 @@ namespace TeldaFen.Client.MessageContentPart
                 eventArgs.Data.Body.ReceiveUserList.AddRange(View.ReceiverList);
                 eventArgs.Data.Body.ReceiveRoleList.AddRange(View.ReceiverRoleList);
                 // Notify messages carry no auditors, even if some were picked.
-                if (View.MsgType != MessageType.Notify)
+                if (View.MsgType != MessageType.Normal)
                 {
                     eventArgs.Data.Body.AuditUserList.AddRange(View.AuditorUserList);
                     eventArgs.Data.Body.AuditRoleList.AddRange(View.AuditorRoleList);

@@ -76,7 +76,7 @@ namespace TeldaFen.Client.UIServiceModule
             BackupDeviceMountResults bdmr = (BackupDeviceMountResults)rc;
             switch (bdmr)
             {
-                case BackupDeviceMountResults.UnknownError:
+                case BackupDeviceMountResults.Unknown:
                     XtraMessageBox.Show(Properties.Resources.UnknownError);
                     break;
                 case BackupDeviceMountResults.Success:
@@ -88,7 +88,7 @@ namespace TeldaFen.Client.UIServiceModule
                 case BackupDeviceMountResults.InvalidRemotePath:
                     XtraMessageBox.Show(Properties.Resources.InvalidRemotePath);
                     break;
-                case BackupDeviceMountResults.InvalidRemoteIPOrRealTalkID:
+                case BackupDeviceMountResults.InvalidRemoteIPOrSystemID:
                     XtraMessageBox.Show(Properties.Resources.InvalidRemoteIPOrSystemID);
                     break;
             }

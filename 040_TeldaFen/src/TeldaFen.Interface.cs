@@ -252,6 +252,7 @@ namespace TeldaFen.Interface
         // Summary:
         //     组结尾
         GroupEnd = 21,
+        Reference = 30,
     }
 
     public interface IBackupDeviceParam
@@ -495,6 +496,7 @@ namespace TeldaFen.Interface
         SuccessAdmin = 3,
         AlreadyLogin = 4,
         MaxClientsReached = 5,
+        ChangePwd = 6,
     }
 
     public interface ILogOnInfo
@@ -697,5 +699,6 @@ namespace TeldaFen.Interface
         User = 1, // 用户
         Role = 2, // 角色
         Other = 3, // 其他, 内置用户
+        Owner = 4,
     }
 }

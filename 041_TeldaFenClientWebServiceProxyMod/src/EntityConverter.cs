@@ -464,9 +464,9 @@ namespace TeldaFen.Client.WebServiceProxyModule {
             //如果原接口没提供“其它”权限设置项，则自动添加
             if ( FindOtherItem ( native.Items ) == null ) {
                 // After this step every converted permission has at least one Other entry. When
-                // the server sent none, the added entry has user id 0 and Deny. An existing Other
+                // the server sent none, the added entry has user id 0 and None. An existing Other
                 // entry is kept as it is, and no second one is added.
-                native.Items.Add ( _dataProvider.CreatePermissionItem ( UserType.Other, 0, Permission.Deny ) );
+                native.Items.Add ( _dataProvider.CreatePermissionItem ( UserType.Other, 0, Permission.None ) );
             }
             return native;
         }

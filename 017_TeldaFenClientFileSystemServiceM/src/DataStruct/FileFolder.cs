@@ -71,7 +71,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.DataStruct
         {
             get
             {
-                return FolderType.FileFolder;
+                return FolderType.Folder;
             }
         }
         bool IFolder.IsSearchable

@@ -31,7 +31,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.DataStruct {
         }
 
         FolderType IFolder.Type {
-            get { return FolderType.Personal; }
+            get { return FolderType.PrivateSection; }
         }
 
         bool IFolder.IsSearchable {

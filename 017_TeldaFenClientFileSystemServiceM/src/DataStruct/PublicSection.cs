@@ -12,7 +12,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.DataStruct {
         /// Set once a listing fails with a network access denial. It only changes the display name;
         /// later listings are still attempted.
         /// </summary>
-        private bool _disconnected = false;
+        protected bool _disconnected = false;
         private IFolder _parent;
         private string _path;
         private string _trashPath;
@@ -61,7 +61,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.DataStruct {
         }
 
         FolderType IFolder.Type {
-            get { return FolderType.PublicBelongToOrg; }
+            get { return FolderType.PublicSection; }
         }
 
         bool IFolder.IsSearchable {

@@ -65,7 +65,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
             // Names are translated only after a successful logon; otherwise raw directory names
             // are shown.
             ITranslateAccountIdService accountIdTransSvc = 
-                _logOnSvc.State == LogOnResult.SUCCESS ? _accountIdTransSvc : null;
+                _logOnSvc.State == LogOnResult.SuccessAdmin ? _accountIdTransSvc : null;
             // The drives mapped to server sections are hidden from the local drive list, so the
             // same area never appears twice in the tree.
             char[] hideDrives ={
@@ -82,7 +82,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
         }
         private string pickTrashPath(string trashRoot)
         {
-            if (_logOnSvc.State == LogOnResult.SUCCESS)
+            if (_logOnSvc.State == LogOnResult.SuccessAdmin)
                 return trashRoot;
             else
                 return Path.Combine(trashRoot, _logOnSvc.Me.SysUserName);
@@ -444,7 +444,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
         private bool CopyServerFileToServer(string srcPath, string targetPath, CancelProcessDelegate cancelProcessDelegate, bool hardlink)
         {
             IMission mission = _fileMngSvc.CopyFile(srcPath, targetPath, hardlink);
-            while (mission.State == MissionState.RUNNING)
+            while (mission.State == MissionState.Processing)
             {
                 Thread.Sleep(500);
                 mission = _fileMngSvc.GetMission(mission.Id);
@@ -458,7 +458,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
                 }
             }
 
-            if (mission.State == MissionState.FAIL)
+            if (mission.State == MissionState.Error)
                 throw new IOException(mission.ErrMsg);
 
             return true;

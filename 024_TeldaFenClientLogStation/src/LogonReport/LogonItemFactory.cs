@@ -23,7 +23,7 @@ namespace TeldaFen.Client.LogStation.LogonReport
         {
             // Logs are grouped per user so a logoff is only paired with that user's own logon.
             Dictionary<int, List<ILogItem>> userLogs = new Dictionary<int, List<ILogItem>>();
-            AddUserLogs(userLogs, _logSvc.GetLogItems(startTime, endTime, userId, OpCodeType.Logon));
+            AddUserLogs(userLogs, _logSvc.GetLogItems(startTime, endTime, userId, OpCodeType.LogOn));
             AddUserLogs(userLogs, _logSvc.GetLogItems(startTime, endTime, userId, OpCodeType.LogOff));
             List<LogonItem> retVal = new List<LogonItem>();
             foreach (List<ILogItem> logs in userLogs.Values)
@@ -59,7 +59,7 @@ namespace TeldaFen.Client.LogStation.LogonReport
                 //要求所有的登录记录间都有登出记录
                 //但从数据库中却读不到这样的数据, 
                 //因此, 由于缺少登出记录, 执行下面的代码.
-                if (curLog.OpCode == OpCodeType.Logon)
+                if (curLog.OpCode == OpCodeType.LogOn)
                 {
                     if (curItem != null)
                     {

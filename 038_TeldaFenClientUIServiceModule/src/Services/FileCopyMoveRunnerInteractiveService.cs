@@ -203,30 +203,30 @@ namespace TeldaFen.Client.UIServiceModule.Services
 			{
 				if (item.Type == TeldaFen.Interface.UserType.User && item.UserRoleId == _logonSvc.Me.Id)
 				{
-					return item.Security == TeldaFen.Interface.Permission.All;
+					return item.Security == TeldaFen.Interface.Permission.Full;
 				}
 			}
 			foreach (TeldaFen.Interface.IPermissionItem item in filePermission.Items)
 			{
-				if (item.Type == TeldaFen.Interface.UserType.Group && _logonSvc.Me.RoleIdList.Contains(item.UserRoleId))
+				if (item.Type == TeldaFen.Interface.UserType.Role && _logonSvc.Me.RoleIdList.Contains(item.UserRoleId))
 				{
-					return item.Security == TeldaFen.Interface.Permission.All;
+					return item.Security == TeldaFen.Interface.Permission.Full;
 				}
 			}
 			foreach (TeldaFen.Interface.IPermissionItem item in filePermission.Items)
 			{
-				if (item.Type == TeldaFen.Interface.UserType.AnyBody)
+				if (item.Type == TeldaFen.Interface.UserType.Other)
 				{
-					return item.Security == TeldaFen.Interface.Permission.All;
+					return item.Security == TeldaFen.Interface.Permission.Full;
 				}
 			}
 			return false;
 		}
 		bool IFileCopyMoveRunnerInteractiveService.MoveCopy(IList<IBasicFile> srcFiles, IFolder target, bool isMove)
 		{
-			// The rights check runs only when the log-on state is not AlreadyLogOn and the target
+			// The rights check runs only when the log-on state is not AlreadyLogin and the target
 			// lies in the public section.
-			if(this._logonSvc.State != TeldaFen.Interface.LogOnResult.AlreadyLogOn && _fileSysSvc.IsPublicSectionItem(target.FullPath) && !CanUploadTo(target))
+			if(this._logonSvc.State != TeldaFen.Interface.LogOnResult.AlreadyLogin && _fileSysSvc.IsPublicSectionItem(target.FullPath) && !CanUploadTo(target))
 			{
 				XtraMessageBox.Show(
 					string.Format(Properties.Resources.NoRightToWriteX, this._pathTranslator.ToDisplayPath(target.FullPath)),
@@ -252,7 +252,7 @@ namespace TeldaFen.Client.UIServiceModule.Services
 			// to exist at the target now, so an item the user chose to skip announces nothing.
 			foreach (FileMoveCopyEventArgs args in this._args)
 			{
-				if (args.State == ProcessState.Success)
+				if (args.State == ProcessState.Done)
 				{
 					if (args.IsMove)
 					{

@@ -43,7 +43,7 @@ namespace TeldaFen.Client.UserPermissionService.Services
         {
             if (FilePermission.OwnerId == _logOnInfo.Me.Id)
             {
-                return Permission.All;
+                return Permission.Full;
             }
             
             IVSNetUser me = _accountManage.GetUser(_logOnInfo.Me.Id);
@@ -57,7 +57,7 @@ namespace TeldaFen.Client.UserPermissionService.Services
             {
                 switch (item.Type)
                 {
-                    case UserType.Specified:
+                    case UserType.User:
                         if (null == listSpecifiedPermission)
                         {
                             listSpecifiedPermission = new Dictionary<Int32, Permission>();
@@ -69,7 +69,7 @@ namespace TeldaFen.Client.UserPermissionService.Services
                         }
                         break;
 
-                    case UserType.Group:
+                    case UserType.Role:
                         // Keeps the highest permission among the groups the user belongs to,
                         // compared by the enum's integer value.
                         if (me.RoleIdList.Contains(item.UserRoleId))
@@ -79,7 +79,7 @@ namespace TeldaFen.Client.UserPermissionService.Services
                             }
                         break;
 
-                    case UserType.World:
+                    case UserType.Other:
                         // When there are several world entries, the last one wins.
                         other = item.Security;
                         break;
@@ -140,7 +140,7 @@ namespace TeldaFen.Client.UserPermissionService.Services
             {
                 return true;
             }
-            if (LogOnResult.Administrator == _logOnInfo.State)
+            if (LogOnResult.SuccessAdmin == _logOnInfo.State)
             {
                 return true;
             }

@@ -38,13 +38,13 @@ namespace TeldaFen.Client.WebServiceProxyModule.Services
         #region IBackupService 成员
 
         /// <summary>
-        /// Returns true only when the user qualifies and the service replies; a fully signed-in
+        /// Returns true only when the user qualifies and the service replies; an administrator's
         /// session qualifies without a role check.
         /// </summary>
         public virtual bool IsAvailable()
         {
             bool result = false;
-            if (_logOnSvc.State == LogOnResult.Success)
+            if (_logOnSvc.State == LogOnResult.SuccessAdmin)
             {
                 result = true;
             }

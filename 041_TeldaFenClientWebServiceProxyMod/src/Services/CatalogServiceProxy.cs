@@ -353,9 +353,9 @@ namespace TeldaFen.Client.WebServiceProxyModule.Services
             //是否自动登录
             if (_enableCatalog)
             {
-                // An automatic logon grants edit rights outright; otherwise the user needs the
+                // An administrator gets edit rights outright; otherwise the user needs the
                 // role named CATALOG, compared without regard to case.
-                if (_logOnSvc.State != LogOnResult.AutoLogOnOk)
+                if (_logOnSvc.State != LogOnResult.SuccessAdmin)
                 {
                     //是否有所属的角色
                     if (_logOnSvc.Me.RoleIdList.Count > 0)

@@ -37,7 +37,7 @@ namespace TeldaFen.Client.WebServiceProxyModule.Services
             
             // A ChangePwd result also stores the token, because the following SetPassword call
             // needs an authenticated session.
-            if (logOnInfo.Result == LogOnResult.Success || logOnInfo.Result == LogOnResult.ChangePwd)
+            if (logOnInfo.Result == LogOnResult.SuccessNormal || logOnInfo.Result == LogOnResult.SuccessAdmin || logOnInfo.Result == LogOnResult.ChangePwd)
             {
                 TokenHolder.SetToken(logOnInfo.Token);
             }

@@ -1,7 +1,7 @@
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Commands;
 
-namespace TeldaFen.Client.ShellUIExtensionService.Services
+namespace TeldaFen.Client.Infrastructure.Interface
 {
     public interface IShellUIExtensionService
     {
@@ -17,5 +17,15 @@ namespace TeldaFen.Client.ShellUIExtensionService.Services
         /// Adds both a submenu item and a toolbar button bound to the same command.
         /// </summary>
         void AddSubmenuItemAndButton(string menuTitle, Command cmd, string subtitle, System.Drawing.Image img);
+
+        /// <summary>
+        /// Takes off the shell every menu and button this service added.
+        /// </summary>
+        void RemoveAll();
+
+        /// <summary>
+        /// Adds the toolbar buttons of the custom applications the settings name.
+        /// </summary>
+        void AddCustomAppToolBarButton();
     }
 }
