@@ -21,7 +21,7 @@ namespace Microsoft.Practices.CompositeUI
             Add(typeof(TService), serviceInstance);
         }
 
-        private void Add(Type serviceType, object serviceInstance)
+        public void Add(Type serviceType, object serviceInstance)
         {
             _services.Add(serviceType, serviceInstance);
         }
