@@ -3,6 +3,7 @@ using System;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Utility;
 
+using TeldaFen.Interface;
 using TeldaFen.Interface.Services;
 
 using TeldaFen.Client.Infrastructure.Interface;

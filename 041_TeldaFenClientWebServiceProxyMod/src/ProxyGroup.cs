@@ -1,3 +1,4 @@
+using TeldaFen.Interface;
 using TeldaFen.Interface.Services;
 using AspectSharp;
 using AspectSharp.Builder;

@@ -13,7 +13,7 @@ namespace TeldaFen.Client.WebServiceProxyModule
                 // Each read of Service creates a new client instance with the current URL host and
                 // token, so token changes apply to the next call without resetting anything.
                 T ws = Activator.CreateInstance<T>();
-                Infrastructure.Interface.Service.ConfigProvideService.Instance.SetUrlHostname(ws);
+                ConfigProvideService.Instance.SetUrlHostname(ws);
                 ws.UserAgent = TokenHolder.Token;
                 // No client timeout, so a hung server call blocks the caller indefinitely.
                 ws.Timeout = System.Threading.Timeout.Infinite;

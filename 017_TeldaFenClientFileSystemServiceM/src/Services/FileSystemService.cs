@@ -36,12 +36,12 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
             _accountIdTransSvc = accountIdTransSvc;
             _driveMapSvc = driveMapSvc;
 
-            // Keeps only the UNC server part of the public root. Example: \\srv\share\pub gives
-            // \\srv. The root must be a UNC path with at least one more separator, or Substring
-            // and IndexOf fail.
-            _serverPathHead = _filePmsSvc.GetPublicRootPath().Substring(2);
-            _serverPathHead = @"\\" + _serverPathHead.Substring(0,
-                _serverPathHead.IndexOf('\\'));
+            // Keeps only the server part of the public root. Example: \\srv\share\pub gives
+            // \\srv, and /srv/share/pub (the same root on a system with '/' separators) gives /srv.
+            // The root needs a separator after the server part, or Substring fails.
+            _serverPathHead = _filePmsSvc.GetPublicRootPath();
+            _serverPathHead = _serverPathHead.Substring(0,
+                _serverPathHead.IndexOfAny(new char[] { '\\', '/' }, 2));
             _privateRoot = _filePmsSvc.GetPrivateRootPath(
                     _logOnSvc.Me.Id);
 

@@ -8,7 +8,6 @@ using System.IO;
 
 using AspectSharp.Weaving;
 using TeldaFen.Client.WebServiceProxyModule.Constants;
-using TeldaFen.Client.Infrastructure.Interface.Loggers;
 using TeldaFen.Client.WebServiceProxyModule.FileMngWS;
 
 namespace TeldaFen.Client.WebServiceProxyModule.Services

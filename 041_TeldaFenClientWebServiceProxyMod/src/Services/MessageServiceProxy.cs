@@ -89,6 +89,16 @@ namespace TeldaFen.Client.WebServiceProxyModule.Services
             return list;
         }
 
+        public virtual IEnumerable<IMessage> GetNewMessages(int userId)
+        {
+            List<IMessage> list = new List<IMessage>();
+            foreach (Message msg in EntityConverter.NullToEmptyArray<Message>(this._messageWS.Service.GetNewMessages(userId)))
+            {
+                list.Add(EntityConverter.ToNative(msg));
+            }
+            return list;
+        }
+
         /// <summary>
         /// 设置消息已阅读状态
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using Microsoft.Practices.CompositeUI;
 using TeldaFen.Interface.Services;
 
@@ -76,7 +77,7 @@ namespace TeldaFen.Client.Infrastructure.Library.Services
                 return false;
             foreach (string root in new string[] { _filePmsSvc.GetPublicRootPath(), _filePmsSvc.GetExchangeRootPath(), _filePmsSvc.GetPrivateRootPath(_logOnSvc.Me.Id) })
             {
-                if (folder.FullPath.StartsWith(root.TrimEnd('\\') + "\\", StringComparison.OrdinalIgnoreCase))
+                if (folder.FullPath.StartsWith(root.TrimEnd('\\', '/') + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
                     return true;
             }
             return false;

@@ -1,0 +1,87 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.CompositeUI.Services;
+using TeldaFen.Client.Infrastructure.Shell;
+using TeldaFen.Client.WebServiceProxyModule;
+using TeldaFen.Interface.Services;
+using Xunit;
+
+namespace TeldaFen.Tests
+{
+    /// <summary>
+    /// Runs the server stand-in on a free port with a data folder of its own, and points the
+    /// client at it. The proxies keep one session per process, so the tests that use it run one
+    /// after another.
+    /// </summary>
+    public sealed class ServerFixture : IDisposable
+    {
+        private readonly Process _server;
+
+        public ServerFixture()
+        {
+            Share = "tf-test-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            ProcessStartInfo start = new ProcessStartInfo("mono", "TeldaFenServer.exe /port=0 /share=" + Share);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            _server = Process.Start(start);
+            string line;
+            while ((line = _server.StandardOutput.ReadLine()) != null)
+            {
+                Match listening = Regex.Match(line, @"listening on http://127\.0\.0\.1:(\d+)/");
+                if (listening.Success)
+                {
+                    ConfigProvideService.Instance.ServerAddress = "127.0.0.1:" + listening.Groups[1].Value;
+                    break;
+                }
+            }
+            new Thread(delegate () { _server.StandardOutput.ReadToEnd(); }) { IsBackground = true }.Start();
+        }
+
+        public string Share { get; private set; }
+
+        /// <summary>
+        /// The server's data folder as this machine reaches it.
+        /// </summary>
+        public string DataFolder
+        {
+            get { return "/tmp/" + Share; }
+        }
+
+        /// <summary>
+        /// A root work item joined as the shell joins it: the declared services, then the modules
+        /// of the given namespaces in order.
+        /// </summary>
+        public static WorkItem CreateRootWorkItem(params string[] namespaces)
+        {
+            WorkItem root = new WorkItem();
+            ShellApplication.AddDeclaredServices(root, typeof(ProxyGroup).Assembly);
+            foreach (string ns in namespaces)
+                new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", ns));
+            return root;
+        }
+
+        public ILogOnService LogOnAs(string user, string password)
+        {
+            ILogOnService logOn = ProxyGroup.Inst.LogOnSvc;
+            logOn.LogOn(user, password);
+            return logOn;
+        }
+
+        public void Dispose()
+        {
+            _server.Kill();
+            _server.WaitForExit();
+            Directory.Delete(DataFolder, true);
+        }
+    }
+
+    [CollectionDefinition("server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture>
+    {
+    }
+}
