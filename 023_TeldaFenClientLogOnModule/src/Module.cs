@@ -6,8 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using TeldaFen.Client.LogOnModule.Interfaces;
-using TeldaFen.DocumentManagement.Service.Contracts;
 using TeldaFen.Client.LogOnModule;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.ObjectBuilder;

@@ -4,8 +4,6 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.ObjectBuilder;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using TeldaFen.Services;
-using TeldaFen.Infrastructure.CompositeUI;
 using TeldaFen.Client.Infrastructure.Interface;
 using TeldaFen.Client.LogOnModule.Constants;
 using Microsoft.Win32;

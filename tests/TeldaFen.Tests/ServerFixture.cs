@@ -4,7 +4,11 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.Practices.CompositeUI;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.Services;
+using Microsoft.Practices.CompositeUI.UIElements;
+using Microsoft.Practices.CompositeUI.WinForms;
 using TeldaFen.Client.Infrastructure.Shell;
 using TeldaFen.Client.WebServiceProxyModule;
 using TeldaFen.Interface.Services;
@@ -53,12 +57,19 @@ namespace TeldaFen.Tests
         }
 
         /// <summary>
-        /// A root work item joined as the shell joins it: the declared services, then the modules
+        /// A root work item joined as the shell joins it: the base services, the declared ones, then the modules
         /// of the given namespaces in order.
         /// </summary>
         public static WorkItem CreateRootWorkItem(params string[] namespaces)
         {
             WorkItem root = new WorkItem();
+            CommandAdapterMapService commandAdapters = new CommandAdapterMapService();
+            commandAdapters.Register(typeof(ToolStripItem), typeof(ToolStripItemCommandAdapter));
+            commandAdapters.Register(typeof(Control), typeof(ControlCommandAdapter));
+            root.Services.Add<ICommandAdapterMapService>(commandAdapters);
+            UIElementAdapterFactoryCatalog uiAdapters = new UIElementAdapterFactoryCatalog();
+            uiAdapters.RegisterFactory(new ToolStripUIAdapterFactory());
+            root.Services.Add<IUIElementAdapterFactoryCatalog>(uiAdapters);
             ShellApplication.AddDeclaredServices(root, typeof(ProxyGroup).Assembly);
             foreach (string ns in namespaces)
                 new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", ns));
