@@ -85,46 +85,53 @@ namespace TeldaFen.Client
     }
 
     /// <summary>
-    /// Raised when the target already holds an item of the same name; the handler sets Option.
+    /// An item the runner asks about; the handler answers with Option.
     /// </summary>
-    public class FileMoveCopyExistEventArgs : EventArgs
+    public abstract class FileMoveCopyQuestionEventArgs : EventArgs
     {
         private readonly IBasicFile _source;
         private readonly IFolder _targetFolder;
-        private readonly bool _isCopy;
 
-        public FileMoveCopyExistEventArgs(IBasicFile source, IFolder targetFolder, bool isCopy)
+        protected FileMoveCopyQuestionEventArgs(IBasicFile source, IFolder targetFolder)
         {
             _source = source;
             _targetFolder = targetFolder;
-            _isCopy = isCopy;
         }
 
         public IBasicFile Source { get { return _source; } }
         public IFolder TargetFolder { get { return _targetFolder; } }
-        public bool IsCopy { get { return _isCopy; } }
         public FileMoveCopyOption Option { get; set; }
     }
 
     /// <summary>
-    /// Raised when an item fails; the handler sets Option.
+    /// Raised when the target already holds an item of the same name.
     /// </summary>
-    public class FileMoveCopyFailEventArgs : EventArgs
+    public class FileMoveCopyExistEventArgs : FileMoveCopyQuestionEventArgs
     {
-        private readonly IBasicFile _source;
-        private readonly IFolder _targetFolder;
+        private readonly bool _isCopy;
+
+        public FileMoveCopyExistEventArgs(IBasicFile source, IFolder targetFolder, bool isCopy)
+            : base(source, targetFolder)
+        {
+            _isCopy = isCopy;
+        }
+
+        public bool IsCopy { get { return _isCopy; } }
+    }
+
+    /// <summary>
+    /// Raised when an item fails.
+    /// </summary>
+    public class FileMoveCopyFailEventArgs : FileMoveCopyQuestionEventArgs
+    {
         private readonly string _reason;
 
         public FileMoveCopyFailEventArgs(IBasicFile source, IFolder targetFolder, string reason)
+            : base(source, targetFolder)
         {
-            _source = source;
-            _targetFolder = targetFolder;
             _reason = reason;
         }
 
-        public IBasicFile Source { get { return _source; } }
-        public IFolder TargetFolder { get { return _targetFolder; } }
         public string Reason { get { return _reason; } }
-        public FileMoveCopyOption Option { get; set; }
     }
 }
