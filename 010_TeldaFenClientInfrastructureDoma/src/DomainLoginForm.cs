@@ -260,7 +260,7 @@ namespace TeldaFen.Client.Infrastructure.DomainShell
 				}
 			
 				//获取该域用户映射的所有VSNet用户信息
-				string strExePath = Application.StartupPath + "\\ValneVik3Shell.exe";
+				string strExePath = Path.Combine(Application.StartupPath, "ValneVik3Shell.exe");
 				if(File.Exists(strExePath))
 				{
 					foreach(IDomainValneVikUser vsUser in ProxyGroup.Inst.DomainSvc.GetDomainValneVikUsers(logonInfo.UserId))

@@ -67,7 +67,7 @@ namespace TeldaFen.Client.Infrastructure.FTPShell
             {
                 if (isAnony)
                 {
-                    String applicationPath = System.Windows.Forms.Application.StartupPath + "\\FileZilla\\filezilla.exe";
+                    String applicationPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "FileZilla", "filezilla.exe");
                     // If the client executable is missing, nothing is launched, but the dialog
                     // still closes with OK.
                     if (File.Exists(applicationPath))
@@ -124,7 +124,7 @@ namespace TeldaFen.Client.Infrastructure.FTPShell
                     // second.
                     string ftpPwd = username == "ftp_admin" ? "<ftp-admin-password>" : "<ftp-password>"; //根据不同的用户给不同的密码
 
-                    String applicationPath = System.Windows.Forms.Application.StartupPath + "\\FileZilla\\filezilla.exe";
+                    String applicationPath = Path.Combine(System.Windows.Forms.Application.StartupPath, "FileZilla", "filezilla.exe");
                     if (File.Exists(applicationPath))
                     {
                         using (System.Diagnostics.Process p = new System.Diagnostics.Process())
