@@ -95,7 +95,7 @@ namespace TeldaFen.Tests
             return (DockControl)parent.Controls.Find(name, true)[0];
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
@@ -103,7 +103,7 @@ namespace TeldaFen.Tests
         /// <summary>
         /// Closes the message boxes that open while it runs, as a user would.
         /// </summary>
-        private static Timer CloseMessageBoxes()
+        internal static Timer CloseMessageBoxes()
         {
             Timer timer = new Timer();
             timer.Interval = 200;
