@@ -7,7 +7,6 @@ using Microsoft.Practices.CompositeUI.Commands;
 using TeldaFen.Client.Infrastructure.Interface;
 using TeldaFen.Interface.Services;
 using TeldaFen.Interface;
-using TeldaFen.Client.AccountManageStation.Views.LayoutView.RoleListView;
 using TeldaFen.Client.AccountManageStation.Properties;
 namespace TeldaFen.Client.AccountManageStation
 {

@@ -7,7 +7,6 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Commands;
 using TeldaFen.Client.Infrastructure.Interface;
 using TeldaFen.Client.AccountManageStation;
-using TeldaFen.Client.AccountManageStation.Views.LayoutView.UserListView;
 using TeldaFen.Interface;
 using TeldaFen.Interface.Services;
 using TeldaFen.Client.Infrastructure.Interface.Services;
