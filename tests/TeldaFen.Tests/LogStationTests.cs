@@ -45,16 +45,9 @@ namespace TeldaFen.Tests
             _server.LogOnAs("admin", "admin");
             SetAppSetting("EnableCustomApp", "true");
             SetAppSetting("CustomApp1Name", "Editor");
-            WorkItem root = ServerFixture.CreateRootWorkItem("TeldaFen.Client.WebServiceProxyModule",
-                "TeldaFen.Client.Infrastructure.Library", "TeldaFen.Client.DefaultUILayoutTheme", "TeldaFen.Client.UILayout",
-                "TeldaFen.Client.LayoutManagerService", "TeldaFen.Client.ShellUIExtensionService", "TeldaFen.Client.FileSystemServiceModule");
-            ShellForm shell = root.Items.AddNew<ShellForm>();
-            new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", "TeldaFen.Client.Infrastructure.Layout"));
-            new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", "TeldaFen.Client.LogStation"));
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.LogStation", "LogStation", out root);
             CustomAppRecorder recorder = root.Items.AddNew<CustomAppRecorder>();
-            shell.Show();
-            ((DockControl)shell.Controls.Find("LogStation", true)[0]).Open(WindowOpenMethod.OnScreenActivate);
-            Application.DoEvents();
 
             List<ToolStripItem> items = ToolStripItems(shell);
             Assert.Contains(items, i => i.Text == "日志管理");
@@ -66,9 +59,7 @@ namespace TeldaFen.Tests
             ((Button)view.Controls.Find("buttonQuery", true)[0]).PerformClick();
             Assert.Contains(((ILayoutView)view).Rows, r => r.UserName == "admin" && r.Op == "登录" && r.IP == "127.0.0.1");
 
-            GlobalInfo.ExitApp = true;
-            shell.Close();
-            GlobalInfo.ExitApp = false;
+            ServerFixture.Close(shell);
         }
 
         private class FakeLogs : ILogService, ITranslateAccountIdService

@@ -9,6 +9,8 @@ using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.Services;
 using Microsoft.Practices.CompositeUI.UIElements;
 using Microsoft.Practices.CompositeUI.WinForms;
+using TD.SandDock;
+using TeldaFen.Client.Infrastructure.Interface;
 using TeldaFen.Client.Infrastructure.Shell;
 using TeldaFen.Client.WebServiceProxyModule;
 using TeldaFen.Interface.Services;
@@ -74,6 +76,32 @@ namespace TeldaFen.Tests
             foreach (string ns in namespaces)
                 new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", ns));
             return root;
+        }
+
+        /// <summary>
+        /// The main window with the services a station uses, one station module loaded, and that
+        /// station's pane opened as a user's click does.
+        /// </summary>
+        public static ShellForm ShowStation(string stationNamespace, string paneName, out WorkItem root)
+        {
+            root = CreateRootWorkItem("TeldaFen.Client.WebServiceProxyModule",
+                "TeldaFen.Client.Infrastructure.Library", "TeldaFen.Client.DefaultUILayoutTheme", "TeldaFen.Client.UILayout",
+                "TeldaFen.Client.LayoutManagerService", "TeldaFen.Client.ShellUIExtensionService", "TeldaFen.Client.FileSystemServiceModule",
+                "TeldaFen.Client.UIServiceModule");
+            ShellForm shell = root.Items.AddNew<ShellForm>();
+            new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", "TeldaFen.Client.Infrastructure.Layout"));
+            new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", stationNamespace));
+            shell.Show();
+            ((DockControl)shell.Controls.Find(paneName, true)[0]).Open(WindowOpenMethod.OnScreenActivate);
+            Application.DoEvents();
+            return shell;
+        }
+
+        public static void Close(ShellForm shell)
+        {
+            GlobalInfo.ExitApp = true;
+            shell.Close();
+            GlobalInfo.ExitApp = false;
         }
 
         public ILogOnService LogOnAs(string user, string password)

@@ -1,0 +1,48 @@
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using TeldaFen.Client.Infrastructure.Shell;
+using TeldaFen.Client.WebServiceProxyModule;
+using TeldaFen.Interface;
+using Xunit;
+
+namespace TeldaFen.Tests
+{
+    [Collection("server")]
+    public class AccountStationTests
+    {
+        private readonly ServerFixture _server;
+
+        public AccountStationTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public void ANewUserSavedFromTheStationCanLogOn()
+        {
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.AccountManageStation", "AccountManageStation", out root);
+            Click(shell, "buttonAddUser");
+            Find<TextBox>(shell, "textBoxUserName").Text = "carol";
+            Find<TextBox>(shell, "textBoxFullName").Text = "Carol";
+            Find<TextBox>(shell, "textBoxPwd").Text = "secret";
+            Click(shell, "buttonSave");
+            ServerFixture.Close(shell);
+
+            Assert.Contains(ProxyGroup.Inst.AccountSvc.GetUsers(), u => u.UserName == "carol" && u.FullName == "Carol");
+            Assert.Equal(LogOnResult.SuccessNormal, _server.LogOnAs("carol", "secret").State);
+        }
+
+        private static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+    }
+}
