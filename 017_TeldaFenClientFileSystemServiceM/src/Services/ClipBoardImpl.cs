@@ -18,8 +18,8 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
             get
             {
                 // Reads the clipboard each time. This needs an STA thread, as Windows Forms
-                // clipboard calls do.
-                IDataObject data = Clipboard.GetDataObject();
+                // clipboard calls do. Mono gives null for an empty clipboard, Windows an empty object.
+                IDataObject data = Clipboard.GetDataObject() ?? new DataObject();
                 return PickClipBoardState(data);
             }
         }
@@ -29,7 +29,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
             get
             {
                 List<IBasicFile> items = new List<IBasicFile>();
-                IDataObject data = Clipboard.GetDataObject();
+                IDataObject data = Clipboard.GetDataObject() ?? new DataObject();
                 if (PickClipBoardState(data) != ClipBoardState.Null)
                 {
                     // Paths that no longer exist are dropped silently. Files get no parent folder.
