@@ -25,7 +25,7 @@ namespace TeldaFen.Client.CatalogPart
         /// </summary>
         public CatalogGroupBindWrapper()
         {
-            _type = CatalogRowType.GroupBeginEnd;
+            _type = CatalogRowType.GroupEnd;
         }
 
         #region ICatalogRow 成员
@@ -82,7 +82,7 @@ namespace TeldaFen.Client.CatalogPart
         {
             get 
             {
-                if (_type == CatalogRowType.GroupBeginEnd)
+                if (_type == CatalogRowType.GroupEnd)
                 {
                     return 1;
                 }

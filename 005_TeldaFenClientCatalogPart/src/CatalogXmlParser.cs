@@ -339,7 +339,7 @@ namespace TeldaFen.Client.CatalogPart
                         row.NotNull.ToString(),
                         row.Repeatable.ToString());
                 // The end tag matches the open tag emitted for the preceding Group row.
-                case CatalogRowType.GroupBeginEnd:
+                case CatalogRowType.GroupEnd:
                     return "\t</Group>\n";
                 default:
                     // Template items are self-closing and, unlike catalog attributes, carry

@@ -114,6 +114,7 @@ namespace TeldaFen.Client.CatalogPart
         {
             if (PropItemPath == null) return;
             var temp = View.GetCurrentTemp();
+            if (temp == null) return;
             // Creates the record from the template's XML. The caller then runs RefreshCatalogs to
             // show it.
             CatalogSvc.AddLocalCatalog(temp.Id, PropItemPath, CatalogXmlParser.CreateCatalogXmlString(temp));

@@ -54,7 +54,7 @@ namespace TeldaFen.Client.CatalogPart
                         row.NotNull.ToString(),
                         row.Repeatable.ToString());
                 }
-                else if (row.Type == TeldaFen.Interface.CatalogRowType.GroupBeginEnd)
+                else if (row.Type == TeldaFen.Interface.CatalogRowType.GroupEnd)
                 {
                     catalog += "\t</Group>\n";
                 }

@@ -8,7 +8,6 @@ using TeldaFen.Interface.Services;
 
 using TeldaFen.Client.Infrastructure.Interface;
 using TeldaFen.Client.Infrastructure.Interface.Constants;
-using TeldaFen.Client.Infrastructure.Interface.DataEntity;
 
 namespace TeldaFen.Client.FileExtInfoPart
 {
@@ -138,6 +137,8 @@ namespace TeldaFen.Client.FileExtInfoPart
             {
                 //获得内容
                 IFileExtInfo2 extInfo = ExtInfoService.GetExtInfo2();
+                if (extInfo == null)
+                    extInfo = DataProvider.CreateFileExtInfo2((WorkItem.State["PropertyItem"] as IBasicFile).FullPath);
                 View.Fill(extInfo);
 
                 //保存修改的内容

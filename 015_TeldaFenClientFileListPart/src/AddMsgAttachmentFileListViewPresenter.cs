@@ -167,6 +167,8 @@ namespace TeldaFen.Client.FileListPart
         [EventSubscription(ValneVikEvents.AttachmentFileList, ThreadOption.UserInterface)]
         public void OnAttachmentFileList(object sender, EventArgs<List<IBasicFile>> eventArgs)
         {
+            if (this.View.DisableAddFiles)
+                return;
             this.AddFiles(eventArgs.Data);
         }
 

@@ -19,5 +19,9 @@ namespace TeldaFen.Client.FileListPart
         /// Turns the view's controls on or off together.
         /// </summary>
         void EnableControls(bool enable);
+        /// <summary>
+        /// True unless the files now published are meant for this list.
+        /// </summary>
+        bool DisableAddFiles { get; }
     }
 }

@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : DataGridView, ISupportInitialize
+    public partial class GridControl : DataGridView, ISupportInitialize
     {
         private object _dataSource;
         private BaseView _mainView;
@@ -71,6 +71,7 @@ namespace DevExpress.XtraGrid
             GridView view = _mainView as GridView;
             if (view != null)
                 view.LayOut(this);
+            PrepareDataSource();
             base.DataSource = _dataSource;
         }
 
@@ -245,7 +246,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// The columns, options and row access of a grid; it lays its visible columns out on the
     /// GridControl's DataGridView and raises its events from the DataGridView's.
     /// </summary>
-    public class GridView : BaseView
+    public partial class GridView : BaseView
     {
         private int _focusedRowHandle = -1;
 
@@ -307,6 +308,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridColumn FocusedColumn
         {
             get { return GridControl.CurrentCell == null ? null : ColumnAt(GridControl.CurrentCell.ColumnIndex); }
+            set
+            {
+                if (FocusedRowHandle >= 0)
+                    GridControl.CurrentCell = GridControl.Rows[FocusedRowHandle].Cells[value.FieldName];
+            }
         }
 
         public int[] GetSelectedRows()
