@@ -173,16 +173,15 @@ namespace TeldaFen.Client.CatalogPart
                 _currentTemps.Add(item);
                 comboBoxEditTemps.Properties.Items.Add(item.Name);
             }
-            // An empty sequence leaves nothing selected, and GetCurrentTemp then gives no
-            // template.
-            if (_currentTemps.Count > 0)
-                comboBoxEditTemps.SelectedIndex = 0;
+            // Assumes at least one template. An empty sequence leaves index 0 invalid for the
+            // combo, and GetCurrentTemp would then index an empty list.
+            comboBoxEditTemps.SelectedIndex = 0;
         }
 
         ICatalogTemp ILayoutView.GetCurrentTemp()
         {
-            // A SelectedIndex of -1 means no selection.
-            return comboBoxEditTemps.SelectedIndex < 0 ? null : _currentTemps[comboBoxEditTemps.SelectedIndex];
+            // A SelectedIndex of -1, meaning no selection, throws here.
+            return _currentTemps[comboBoxEditTemps.SelectedIndex];
         }
 
         #endregion

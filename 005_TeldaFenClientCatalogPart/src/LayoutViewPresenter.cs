@@ -114,7 +114,6 @@ namespace TeldaFen.Client.CatalogPart
         {
             if (PropItemPath == null) return;
             var temp = View.GetCurrentTemp();
-            if (temp == null) return;
             // Creates the record from the template's XML. The caller then runs RefreshCatalogs to
             // show it.
             CatalogSvc.AddLocalCatalog(temp.Id, PropItemPath, CatalogXmlParser.CreateCatalogXmlString(temp));
