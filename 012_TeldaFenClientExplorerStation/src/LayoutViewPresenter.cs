@@ -5,7 +5,6 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 
 using TeldaFen.Client.Infrastructure.Interface;
-using TeldaFen.Client.Infrastructure.Interface.EventArguments;
 
 using TeldaFen.Client.ExplorerStation.Constants;
 

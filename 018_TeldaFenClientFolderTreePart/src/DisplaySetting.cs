@@ -1,11 +1,6 @@
 using System;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
-using TeldaFen.Client.Infrastructure.Define;
-using TeldaFen.Client.Infrastructure.Interface.Workspace;
-using TeldaFen.Core;
-using TeldaFen.SmartSearch;
-using TeldaFen.SS.ExtractorHelper;
 
 namespace TeldaFen.Client.FolderTreePart {
     /// <summary>

@@ -637,6 +637,7 @@ namespace TeldaFen.Client.FolderTreePart {
         void IFolderTreeView.BeginLabelEdit(IFolder folder) {
             TreeListNode node = FindNodeInWholeTree(treeView1.Nodes, folder);
             if (node != null) {
+                treeView1.FocusedNode = node;
                 treeView1.ShowEditor();
             }
         }

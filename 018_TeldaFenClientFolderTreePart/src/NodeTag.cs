@@ -1,5 +1,4 @@
 using System;
-using TeldaFen.Core;
 using System.Drawing;
 
 namespace TeldaFen.Client.FolderTreePart

@@ -3,7 +3,6 @@ using Microsoft.Practices.CompositeUI.WinForms;
 using Microsoft.Practices.CompositeUI.UIElements;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using TeldaFen.Client.Infrastructure.Interface;
-using TeldaFen.Client.Infrastructure.Interface.SharedData;
 using TeldaFen.Client.SearchSettingPart.Constants;
 using TeldaFen.Client.SearchSettingPart.Properties;
 using System.Windows.Forms;

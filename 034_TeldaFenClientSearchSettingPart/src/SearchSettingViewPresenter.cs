@@ -6,6 +6,7 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.UIElements;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using TeldaFen.Client.Infrastructure.Interface;
+using TeldaFen.Interface;
 using TeldaFen.Client.SearchSettingPart.Constants;
 using TeldaFen.Client.SearchSettingPart.Properties;
 using System.Windows.Forms;

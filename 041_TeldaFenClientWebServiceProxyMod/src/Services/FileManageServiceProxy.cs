@@ -14,8 +14,7 @@ namespace TeldaFen.Client.WebServiceProxyModule.Services
 {
     /// <summary>
     /// Proxies file operations to the remote file-management web service, converting client paths
-    /// with ToServerPath before each call; folder creation is local, and the recycle-bin members
-    /// return nothing or an empty list.
+    /// with ToServerPath before each call; folder creation is local.
     /// </summary>
     public class FileManageServiceProxy : IFileManageService
     {
@@ -72,15 +71,25 @@ namespace TeldaFen.Client.WebServiceProxyModule.Services
 
         public virtual void UndeleteFile(int recycleFileId, string targetName)
         {
+            this._fileMngWS.Service.UndeleteFile(recycleFileId, targetName);
         }
 
         public virtual IEnumerable<IRecycleFile> GetRecycleFiles()
         {
-            return new List<IRecycleFile>();
+            List<IRecycleFile> retList = new List<IRecycleFile>();
+            foreach (RecycleFile item in EntityConverter.NullToEmptyArray(this._fileMngWS.Service.GetRecycleFiles()))
+            {
+                if (item != null)
+                {
+                    retList.Add(EntityConverter.ToNative(item));
+                }
+            }
+            return retList;
         }
 
         public virtual void DeleteRecycleFile(int recycleFileId)
         {
+            this._fileMngWS.Service.DeleteRecycleFile(recycleFileId);
         }
 
         public virtual IMission CopyFile(string sourcePath, string targetPath, bool hardLink)
