@@ -388,8 +388,16 @@ namespace TeldaFen.Client.MessageListPart
         {
             try
             {
-                // Removes the currently selected rows; msgId is not used to find the row.
-                this.grvMsg.DeleteSelectedRows();
+                // Removes the row of the message msgId; callers remove the selected messages one
+                // by one, and the selection moves as rows go.
+                for (int i = 0; i < MsgListDataSource.Count; i++)
+                {
+                    if (((BindMessageListItem)MsgListDataSource[i]).MsgId == msgId)
+                    {
+                        MsgListDataSource.RemoveAt(i);
+                        break;
+                    }
+                }
             }
             catch (Exception ex)
             {

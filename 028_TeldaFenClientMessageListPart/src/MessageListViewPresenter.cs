@@ -7,7 +7,6 @@ using TeldaFen.Interface.Services;
 using TeldaFen.Client.Infrastructure.Interface.Constants;
 using Microsoft.Practices.CompositeUI.Commands;
 using TeldaFen.Client.MessageListPart;
-using TeldaFen.Client.Infrastructure.UserControls;
 
 namespace TeldaFen.Client.MessageListPart
 {
@@ -161,7 +160,7 @@ namespace TeldaFen.Client.MessageListPart
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        [EventSubscription("MsgFolderSelected", ThreadOption.Background)]
+        [EventSubscription("MsgFolderSelected", ThreadOption.UserInterface)]
         public void OnMsgFolderSelected(object sender, TeldaFen.Client.Infrastructure.Interface.EventArgs<int> eventArgs)
         {
             View.ClearMsgList();
@@ -180,7 +179,7 @@ namespace TeldaFen.Client.MessageListPart
             }
         }
 
-        [EventSubscription(EventBrokerTopicNames.RemoveMsg, ThreadOption.Background)]
+        [EventSubscription(EventBrokerTopicNames.RemoveMsg, ThreadOption.UserInterface)]
         public void OnRemoveMsg(object sender, TeldaFen.Client.Infrastructure.Interface.EventArgs<int> eventArgs)
         {
             View.RemoveMessage(eventArgs.Data);
@@ -191,7 +190,7 @@ namespace TeldaFen.Client.MessageListPart
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="eventArgs"></param>
-        [EventSubscription(EventBrokerTopicNames.SeekMsgItems, ThreadOption.Background)]
+        [EventSubscription(EventBrokerTopicNames.SeekMsgItems, ThreadOption.UserInterface)]
         public void OnSeekMsgItems(object sender, TeldaFen.Client.Infrastructure.Interface.EventArgs<List<IMessage>> eventArgs)
         {
             View.ClearMsgList();

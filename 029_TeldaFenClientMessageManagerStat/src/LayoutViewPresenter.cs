@@ -8,14 +8,11 @@ using TeldaFen.Client.MessageHistoryListPart;
 using MessageHistoryListPart = TeldaFen.Client.MessageHistoryListPart;
 
 
-using TeldaFen.Client.Infrastructure.Win.Services;
 using Microsoft.Practices.CompositeUI.Utility;
 using TeldaFen.Client.MessageManagerStation.Services;
 using TeldaFen.Client.MessageManagerStation.Constants;
 using TeldaFen.Client.Infrastructure.Interface.Constants;
-using TeldaFen.Interface.Constants;
 using TeldaFen.Client.MessageManagerStation;
-using TeldaFen.Interface.Constants.StoredProcedure;
 
 namespace TeldaFen.Client.MessageManagerStation
 {

@@ -4,16 +4,10 @@ using Microsoft.Practices.CompositeUI.Commands;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Services;
 using TeldaFen.Client.Infrastructure.Interface.Services;
-using TeldaFen.Client.Infrastructure.Win;
-using TeldaFen.Client.Infrastructure.Win.Services;
 using TeldaFen.Client.Infrastructure.Interface;
 using TeldaFen.Interface;
-using TeldaFen.Interface.Resources;
 using TeldaFen.Interface.Services;
-using TeldaFen.UI.Win.DevExpress.Grid;
 using System.Collections.Generic;
-using TeldaFen.Interface.Constants;
-using TeldaFen.Interface.Constants.StoredProcedure;
 using TeldaFen.Client.MessageManagerStation.Constants;
 using TeldaFen.Client.MessageManagerStation.Services;
 namespace TeldaFen.Client.MessageManagerStation 
