@@ -46,14 +46,14 @@ namespace TeldaFen.Client.ExplorerStation
 
         #region UI extension
         /// <summary>
-        /// Any folder display switches back from the recycle bin to the file list; the search panel
+        /// A recycle bin shows the recycle list, any other folder the file list; the search panel
         /// shows only for smart folders.
         /// </summary>
         [EventSubscription(EventTopicNames.DisplayFolderContent, Thread = ThreadOption.UserInterface)]
         public void OnDisplayFolderContent(object sender, EventArgs<IFolder> eventArgs)
         {
             View.EnableSearchPanel(eventArgs.Data.Type == FolderType.SearchSection);
-            View.SetViewType(ViewType.FileList);
+            View.SetViewType(eventArgs.Data.Type == FolderType.RecycleBin ? ViewType.Recycle : ViewType.FileList);
         }
 
         /// <summary>
