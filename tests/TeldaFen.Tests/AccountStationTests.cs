@@ -25,14 +25,14 @@ namespace TeldaFen.Tests
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.AccountManageStation", "AccountManageStation", out root);
             Click(shell, "buttonAddUser");
-            Find<TextBox>(shell, "textBoxUserName").Text = "carol";
-            Find<TextBox>(shell, "textBoxFullName").Text = "Carol";
+            Find<TextBox>(shell, "textBoxUserName").Text = "dora";
+            Find<TextBox>(shell, "textBoxFullName").Text = "Dora";
             Find<TextBox>(shell, "textBoxPwd").Text = "secret";
             Click(shell, "buttonSave");
             ServerFixture.Close(shell);
 
-            Assert.Contains(ProxyGroup.Inst.AccountSvc.GetUsers(), u => u.UserName == "carol" && u.FullName == "Carol");
-            Assert.Equal(LogOnResult.SuccessNormal, _server.LogOnAs("carol", "secret").State);
+            Assert.Contains(ProxyGroup.Inst.AccountSvc.GetUsers(), u => u.UserName == "dora" && u.FullName == "Dora");
+            Assert.Equal(LogOnResult.SuccessNormal, _server.LogOnAs("dora", "secret").State);
         }
 
         private static void Click(Control parent, string name)
