@@ -10,10 +10,7 @@ using Microsoft.Practices.CompositeUI.WinForms;
 using TeldaFen.Client.Infrastructure.Interface.Constants;
 using TeldaFen.Client.Infrastructure.Interface;
 using TeldaFen.Client.Infrastructure;
-using TeldaFen.Client.Infrastructure.UI;
-using TeldaFen.Client.Infrastructure.UI.Interface;
 using TeldaFen.Interface;
-using TeldaFen.Utility;
 
 namespace TeldaFen.Client.CatalogTempStation
 {

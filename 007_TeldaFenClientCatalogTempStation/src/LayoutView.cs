@@ -3,12 +3,8 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.WinForms;
 using Microsoft.Practices.ObjectBuilder;
-using TeldaFen.Client.Infrastructure.UI;
-using TeldaFen.Client.UIServices;
 using DevExpress.XtraEditors;
 using TeldaFen.Client.Infrastructure.UI.Interface.Constants;
-using TeldaFen.Client.Infrastructure.UI.Interface;
-using TeldaFen.Client.DevExpressComponent;
 
 namespace TeldaFen.Client.CatalogTempStation
 {

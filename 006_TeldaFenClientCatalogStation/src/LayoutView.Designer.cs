@@ -1,0 +1,81 @@
+namespace TeldaFen.Client.CatalogStation
+{
+    using Microsoft.Practices.CompositeUI.WinForms;
+    partial class LayoutView
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        #region Component Designer generated code
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
+            this.searchWorkspace = new DeckWorkspace();
+            this.fileListWorkspace = new DeckWorkspace();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
+            this.splitContainerControl1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // splitContainerControl1
+            // 
+            this.splitContainerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerControl1.Location = new System.Drawing.Point(0, 0);
+            this.splitContainerControl1.Name = "splitContainerControl1";
+            // 
+            // splitContainerControl1.Panel1
+            // 
+            this.splitContainerControl1.Panel1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.splitContainerControl1.Panel1.Controls.Add(this.searchWorkspace);
+            // 
+            // splitContainerControl1.Panel2
+            // 
+            this.splitContainerControl1.Panel2.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.splitContainerControl1.Panel2.Controls.Add(this.fileListWorkspace);
+            this.splitContainerControl1.Size = new System.Drawing.Size(624, 517);
+            this.splitContainerControl1.SplitterPosition = 210;
+            this.splitContainerControl1.TabIndex = 0;
+            // 
+            // searchWorkspace
+            // 
+            this.searchWorkspace.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.searchWorkspace.Location = new System.Drawing.Point(0, 0);
+            this.searchWorkspace.Name = "searchWorkspace";
+            this.searchWorkspace.Size = new System.Drawing.Size(210, 517);
+            this.searchWorkspace.TabIndex = 0;
+            this.searchWorkspace.Text = "deckWorkspace1";
+            // 
+            // fileListWorkspace
+            // 
+            this.fileListWorkspace.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.fileListWorkspace.Location = new System.Drawing.Point(0, 0);
+            this.fileListWorkspace.Name = "fileListWorkspace";
+            this.fileListWorkspace.Size = new System.Drawing.Size(408, 517);
+            this.fileListWorkspace.TabIndex = 0;
+            this.fileListWorkspace.Text = "deckWorkspace2";
+            // 
+            // LayoutView
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.splitContainerControl1);
+            this.Name = "LayoutView";
+            this.Size = new System.Drawing.Size(624, 517);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
+            this.splitContainerControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
+        private DeckWorkspace searchWorkspace;
+        private DeckWorkspace fileListWorkspace;
+    }
+}
