@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Microsoft.Practices.CompositeUI;
+using TeldaFen.Client.Infrastructure.Shell;
+using TeldaFen.Client.WebServiceProxyModule;
+using Xunit;
+
+namespace TeldaFen.Tests
+{
+    [Collection("server")]
+    public class ExplorerStationTests
+    {
+        private readonly ServerFixture _server;
+
+        public ExplorerStationTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public void SelectingAFolderListsItsFilesAndNewFolderMakesOneThere()
+        {
+            string folder = Path.Combine(_server.DataFolder, "Public", "explorer-docs");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
+
+            Select(shell, "Public", "explorer-docs");
+            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
+            Assert.Contains(files.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "a.txt")));
+
+            MenuItem(shell, "New Folder").PerformClick();
+            Assert.Equal("新建文件夹", Path.GetFileName(Directory.GetDirectories(folder).Single()));
+            ServerFixture.Close(shell);
+        }
+
+        [Fact]
+        public void TheRecycleBinListsWhatTheServerRecycledAndRestoresIt()
+        {
+            string file = Path.Combine(_server.DataFolder, "Public", "recycled.txt");
+            File.WriteAllText(file, "r");
+            _server.LogOnAs("admin", "admin");
+            TeldaFen.Client.WebServiceProxyModule.FileMngWS.FileManageService web = new TeldaFen.Client.WebServiceProxyModule.FileMngWS.FileManageService();
+            ConfigProvideService.Instance.SetUrlHostname(web);
+            web.UserAgent = TokenHolder.Token;
+            web.DeleteFile(ConfigProvideService.Instance.ToServerPath(file), true);
+            Assert.False(File.Exists(file));
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
+
+            Select(shell, "Public", "Recycle Bin");
+            ListView recycled = (ListView)shell.Controls.Find("listView1", true).First(c => c.Visible);
+            recycled.Items.Cast<ListViewItem>().Single(i => i.Text == "recycled.txt").Selected = true;
+            ((ContextMenuStrip)recycled.ContextMenuStrip).Items["restoreToolStripMenuItem"].PerformClick();
+            Assert.True(File.Exists(file));
+            Assert.DoesNotContain(recycled.Items.Cast<ListViewItem>(), i => i.Text == "recycled.txt");
+            ServerFixture.Close(shell);
+        }
+
+        /// <summary>
+        /// Selects the node reached by the captions, as a click on it does.
+        /// </summary>
+        private static void Select(Control shell, params string[] captions)
+        {
+            TreeList tree = (TreeList)shell.Controls.Find("treeView1", true).First(c => c.Visible);
+            TreeListNodes nodes = tree.Nodes;
+            TreeListNode node = null;
+            foreach (string caption in captions)
+            {
+                node = Find(nodes, caption);
+                nodes = node.Nodes;
+            }
+            tree.FocusedNode = node;
+            Application.DoEvents();
+        }
+
+        private static TreeListNode Find(TreeListNodes nodes, string caption)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (Convert.ToString(node[0]).StartsWith(caption))
+                    return node;
+                TreeListNode found = Find(node.Nodes, caption);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        private static ToolStripItem MenuItem(Control shell, string text)
+        {
+            foreach (MenuStrip menu in AllMenus(shell))
+                foreach (ToolStripMenuItem top in menu.Items.OfType<ToolStripMenuItem>())
+                    foreach (ToolStripItem item in top.DropDownItems)
+                        if (item.Text == text)
+                            return item;
+            return null;
+        }
+
+        private static System.Collections.Generic.IEnumerable<MenuStrip> AllMenus(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is MenuStrip)
+                    yield return (MenuStrip)control;
+                foreach (MenuStrip inner in AllMenus(control))
+                    yield return inner;
+            }
+        }
+    }
+}
