@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Infrastructure.Library;
 using TeldaFen.Interface;
 using TeldaFen.Interface.Services;
 using TeldaFen.Client.Infrastructure.Interface;

@@ -85,7 +85,6 @@ namespace TeldaFen.Client.BackupStation
             this.cmbScheduleType.Properties.ShowHeader = false;
             DevExpress.XtraEditors.Controls.LookUpColumnInfo colName = new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Value");
             this.cmbScheduleType.Properties.Columns.Add(colName);
-            this.cmbScheduleType.EditValue = string.Empty;
             this.cmbScheduleType.EditValue = (int)BackupScheduleType.SpecialTime;
         }
         void InitBackupTypeComboBox()
@@ -515,7 +514,7 @@ namespace TeldaFen.Client.BackupStation
                     param.LocalPath = mountForm.LocalPath;
                     // The device settings are stored only when the mount reports NoErr; otherwise
                     // only a failure message is shown.
-                    if (_presenter.BackupService.MountBackupDevice(param) == (int)IBackupService.BackupDeviceErr.NoErr)
+                    if (_presenter.BackupService.MountBackupDevice(param) == (int)BackupDeviceMountResults.Success)
                     {
                         _presenter.BackupService.SetBackupDeviceParam(param);
                         DevExpress.XtraEditors.XtraMessageBox.Show("挂载成功!");

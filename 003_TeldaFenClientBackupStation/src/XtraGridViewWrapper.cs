@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using TeldaFen.Interface;
-using TeldaFen.Utils;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

@@ -10,7 +10,7 @@ namespace TeldaFen.Client.BriefcaseStation
 
     public class LayoutViewPresenter : Presenter<ILayoutView>
     {
-        [EventPublication("DisplayFolderContent", PublicationScope.Global)]
+        [EventPublication("DisplayFolderContent", PublicationScope.WorkItem)]
         public event EventHandler<EventArgs<IFolder>> DisplayFolderContent;
 
         /// <summary>
@@ -41,9 +41,9 @@ namespace TeldaFen.Client.BriefcaseStation
             {
                 // A path already in the list is not added again (exact, case-sensitive match). The
                 // lookup is linear, so cost grows with the square of the entry count.
-                IBasicFile file = subfiles.Find(delegate(IBasicFile @file)
+                IBasicFile file = subfiles.Find(delegate(IBasicFile @item)
                 {
-                    return @file.FullPath.Equals(bfile.FilePath);
+                    return @item.FullPath.Equals(bfile.FilePath);
                 });
 
                 if (file == null)
