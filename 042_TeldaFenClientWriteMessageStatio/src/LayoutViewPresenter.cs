@@ -12,7 +12,6 @@ using TeldaFen.Client.MessageHistoryListPart;
 using TeldaFen.Client.MsgHistoryListService.Services;
 using TeldaFen.Client.WriteMessageStation.Constants;
 using TeldaFen.Interface;
-using TeldaFen.Interface.Data;
 using TeldaFen.Interface.Services;
 
 namespace TeldaFen.Client.WriteMessageStation
@@ -54,7 +53,7 @@ namespace TeldaFen.Client.WriteMessageStation
             get
             {
                 DateTime sendTime = DateTime.Now;
-                string sender = LogOnSvc.Me.Id;
+                int sender = LogOnSvc.Me.Id;
                 string responsor = String.Empty;
 
                 IMessageBody messageBody = DataProvide.CreateMessageBody();
