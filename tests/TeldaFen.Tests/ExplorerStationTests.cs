@@ -35,7 +35,7 @@ namespace TeldaFen.Tests
             DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
             Assert.Contains(files.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "a.txt")));
 
-            MenuItem(shell, "New Folder").PerformClick();
+            ServerFixture.MenuItem(shell, "New Folder").PerformClick();
             Assert.Equal("新建文件夹", Path.GetFileName(Directory.GetDirectories(folder).Single()));
             ServerFixture.Close(shell);
         }
@@ -91,27 +91,6 @@ namespace TeldaFen.Tests
                     return found;
             }
             return null;
-        }
-
-        private static ToolStripItem MenuItem(Control shell, string text)
-        {
-            foreach (MenuStrip menu in AllMenus(shell))
-                foreach (ToolStripMenuItem top in menu.Items.OfType<ToolStripMenuItem>())
-                    foreach (ToolStripItem item in top.DropDownItems)
-                        if (item.Text == text)
-                            return item;
-            return null;
-        }
-
-        private static System.Collections.Generic.IEnumerable<MenuStrip> AllMenus(Control parent)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                if (control is MenuStrip)
-                    yield return (MenuStrip)control;
-                foreach (MenuStrip inner in AllMenus(control))
-                    yield return inner;
-            }
         }
     }
 }

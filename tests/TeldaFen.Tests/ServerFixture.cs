@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.Practices.CompositeUI;
@@ -87,7 +88,7 @@ namespace TeldaFen.Tests
             root = CreateRootWorkItem("TeldaFen.Client.WebServiceProxyModule",
                 "TeldaFen.Client.Infrastructure.Library", "TeldaFen.Client.DefaultUILayoutTheme", "TeldaFen.Client.UILayout",
                 "TeldaFen.Client.LayoutManagerService", "TeldaFen.Client.ShellUIExtensionService", "TeldaFen.Client.FileSystemServiceModule",
-                "TeldaFen.Client.UIServiceModule");
+                "TeldaFen.Client.UIServiceModule", "TeldaFen.Client.UserPermissionService", "TeldaFen.Client.AddMsgAttachmentServiceModule");
             ShellForm shell = root.Items.AddNew<ShellForm>();
             new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", "TeldaFen.Client.Infrastructure.Layout"));
             new ModuleLoaderService().Load(root, new ModuleInfo("TeldaFen.Client.dll", stationNamespace));
@@ -102,6 +103,30 @@ namespace TeldaFen.Tests
             GlobalInfo.ExitApp = true;
             shell.Close();
             GlobalInfo.ExitApp = false;
+        }
+
+        /// <summary>
+        /// The item of that text in a top menu of the main window.
+        /// </summary>
+        public static ToolStripItem MenuItem(Control shell, string text)
+        {
+            foreach (MenuStrip menu in AllMenus(shell))
+                foreach (ToolStripMenuItem top in menu.Items.OfType<ToolStripMenuItem>())
+                    foreach (ToolStripItem item in top.DropDownItems)
+                        if (item.Text == text)
+                            return item;
+            return null;
+        }
+
+        private static System.Collections.Generic.IEnumerable<MenuStrip> AllMenus(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is MenuStrip)
+                    yield return (MenuStrip)control;
+                foreach (MenuStrip inner in AllMenus(control))
+                    yield return inner;
+            }
         }
 
         public ILogOnService LogOnAs(string user, string password)

@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Microsoft.Practices.CompositeUI;
+using TeldaFen.Client.Infrastructure.Shell;
+using TeldaFen.Client.WebServiceProxyModule;
+using TeldaFen.Interface;
+using Xunit;
+
+namespace TeldaFen.Tests
+{
+    [Collection("server")]
+    public class MessagingTests
+    {
+        private readonly ServerFixture _server;
+
+        public MessagingTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public void AMessageComposedInMyMessagesReachesTheReceiver()
+        {
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.MyMessageStation", "MyMessageStation", out root);
+
+            // The compose window and the receiver picker are modal: a timer does the user's part,
+            // its clicks posted so that the next modal window runs outside the tick.
+            int step = 0;
+            Timer user = new Timer();
+            user.Interval = 200;
+            user.Tick += delegate
+            {
+                Form picker = Open().FirstOrDefault(f => f.Name == "PickUserAndRoleForm");
+                Form compose = Open().FirstOrDefault(f => f.Controls.Find("btnSender", true).Length > 0);
+                if (picker != null && step == 1)
+                {
+                    step = 2;
+                    CheckedListBox users = (CheckedListBox)picker.Controls.Find("checkedListUsers", true)[0];
+                    users.SetItemChecked(users.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("admin")), true);
+                    Click(picker, "buttonOK");
+                }
+                else if (compose != null && step == 0)
+                {
+                    step = 1;
+                    compose.Controls.Find("txtTitle", true)[0].Text = "From the station";
+                    compose.Controls.Find("txtContent", true)[0].Text = "Hello";
+                    Click(compose, "btnSetReceiver");
+                }
+                else if (compose != null && picker == null && step == 2)
+                {
+                    step = 3;
+                    Click(compose, "btnSender");
+                }
+            };
+            user.Start();
+            ServerFixture.MenuItem(shell, "新建消息").PerformClick();
+            user.Dispose();
+            ServerFixture.Close(shell);
+
+            IMessage sent = ProxyGroup.Inst.MessageSvc.GetNewMessages(ProxyGroup.Inst.LogOnSvc.Me.Id).Single(m => m.Body.Title == "From the station");
+            Assert.Equal("Hello", sent.Body.Content);
+            Assert.Contains(ProxyGroup.Inst.LogOnSvc.Me.Id, sent.Body.ReceiveUserList);
+        }
+
+        private static void Click(Form form, string button)
+        {
+            form.BeginInvoke((MethodInvoker)((Button)form.Controls.Find(button, true)[0]).PerformClick);
+        }
+
+        private static List<Form> Open()
+        {
+            return Application.OpenForms.Cast<Form>().ToList();
+        }
+    }
+}
