@@ -66,6 +66,30 @@ namespace TeldaFen.Tests
             Assert.Contains(ProxyGroup.Inst.LogOnSvc.Me.Id, sent.Body.ReceiveUserList);
         }
 
+        [Fact]
+        public void TheMessageManagerFindsAMessageByTitleAndDeletesIt()
+        {
+            _server.LogOnAs("admin", "admin");
+            IMessageBody body = ProxyGroup.Inst.DataProvider.CreateMessageBody();
+            body.Title = "Old notice";
+            body.Content = "-";
+            body.ReceiveUserList.Add(ProxyGroup.Inst.LogOnSvc.Me.Id);
+            int id = ProxyGroup.Inst.MessageSvc.SendMessage(0, body, null);
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.MessageManagerStation", "MessageManagerStation", out root);
+
+            Control seek = shell.Controls.Find("MessageSeekView", true).First(c => c.Visible);
+            seek.Controls.Find("txtTitle", true)[0].Text = "Old notice";
+            ((Button)seek.Controls.Find("btnQuery", true)[0]).PerformClick();
+            DataGridView found = (DataGridView)shell.Controls.Find("grdMsg", true).First(c => c.Visible);
+            Assert.Equal(1, found.Rows.Count);
+            found.Rows[0].Selected = true;
+            ServerFixture.MenuItem(shell, "删除").PerformClick();
+            ServerFixture.Close(shell);
+
+            Assert.Null(ProxyGroup.Inst.MessageSvc.GetMessage(id));
+        }
+
         private static void Click(Form form, string button)
         {
             form.BeginInvoke((MethodInvoker)((Button)form.Controls.Find(button, true)[0]).PerformClick);
