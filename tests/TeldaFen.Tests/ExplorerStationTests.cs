@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
 using Microsoft.Practices.CompositeUI;
 using TeldaFen.Client.Infrastructure.Shell;
 using TeldaFen.Client.WebServiceProxyModule;
@@ -31,7 +29,7 @@ namespace TeldaFen.Tests
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
 
-            Select(shell, "Public", "explorer-docs");
+            ServerFixture.Select(shell, "Public", "explorer-docs");
             DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
             Assert.Contains(files.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "a.txt")));
 
@@ -54,43 +52,13 @@ namespace TeldaFen.Tests
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
 
-            Select(shell, "Public", "Recycle Bin");
+            ServerFixture.Select(shell, "Public", "Recycle Bin");
             ListView recycled = (ListView)shell.Controls.Find("listView1", true).First(c => c.Visible);
             recycled.Items.Cast<ListViewItem>().Single(i => i.Text == "recycled.txt").Selected = true;
             ((ContextMenuStrip)recycled.ContextMenuStrip).Items["restoreToolStripMenuItem"].PerformClick();
             Assert.True(File.Exists(file));
             Assert.DoesNotContain(recycled.Items.Cast<ListViewItem>(), i => i.Text == "recycled.txt");
             ServerFixture.Close(shell);
-        }
-
-        /// <summary>
-        /// Selects the node reached by the captions, as a click on it does.
-        /// </summary>
-        private static void Select(Control shell, params string[] captions)
-        {
-            TreeList tree = (TreeList)shell.Controls.Find("treeView1", true).First(c => c.Visible);
-            TreeListNodes nodes = tree.Nodes;
-            TreeListNode node = null;
-            foreach (string caption in captions)
-            {
-                node = Find(nodes, caption);
-                nodes = node.Nodes;
-            }
-            tree.FocusedNode = node;
-            Application.DoEvents();
-        }
-
-        private static TreeListNode Find(TreeListNodes nodes, string caption)
-        {
-            foreach (TreeListNode node in nodes)
-            {
-                if (Convert.ToString(node[0]).StartsWith(caption))
-                    return node;
-                TreeListNode found = Find(node.Nodes, caption);
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
     }
 }

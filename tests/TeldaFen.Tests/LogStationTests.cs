@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.Commands;
@@ -43,8 +40,8 @@ namespace TeldaFen.Tests
         public void SelectingTheStationAddsItsMenuAndCustomAppsAndItsQueryListsTheLogOn()
         {
             _server.LogOnAs("admin", "admin");
-            SetAppSetting("EnableCustomApp", "true");
-            SetAppSetting("CustomApp1Name", "Editor");
+            ServerFixture.SetAppSetting("EnableCustomApp", "true");
+            ServerFixture.SetAppSetting("CustomApp1Name", "Editor");
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.LogStation", "LogStation", out root);
             CustomAppRecorder recorder = root.Items.AddNew<CustomAppRecorder>();
@@ -93,18 +90,6 @@ namespace TeldaFen.Tests
             Assert.Equal(new[] { "user1 09:00-10:00", "user2 09:00-13:00", "user1 11:00-23:59" },
                 report.Select(i => i.Name + " " + i.From.ToString("HH:mm") + "-" + i.To.ToString("HH:mm")).ToArray());
             Assert.Equal("127.0.0.1", report[0].IP);
-        }
-
-        /// <summary>
-        /// Sets an appSettings value for this test domain. Its config file can't carry them: once
-        /// Mono's web services are in use, a secondary AppDomain (xunit's) reads appSettings from
-        /// the web configuration, which is empty, so the test writes into that collection.
-        /// </summary>
-        private static void SetAppSetting(string key, string value)
-        {
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings[key] = value;
         }
 
         private static List<ToolStripItem> ToolStripItems(Control parent)

@@ -41,19 +41,19 @@ namespace TeldaFen.Tests
                     step = 2;
                     CheckedListBox users = (CheckedListBox)picker.Controls.Find("checkedListUsers", true)[0];
                     users.SetItemChecked(users.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains("admin")), true);
-                    Click(picker, "buttonOK");
+                    ServerFixture.Click(picker, "buttonOK");
                 }
                 else if (compose != null && step == 0)
                 {
                     step = 1;
                     compose.Controls.Find("txtTitle", true)[0].Text = "From the station";
                     compose.Controls.Find("txtContent", true)[0].Text = "Hello";
-                    Click(compose, "btnSetReceiver");
+                    ServerFixture.Click(compose, "btnSetReceiver");
                 }
                 else if (compose != null && picker == null && step == 2)
                 {
                     step = 3;
-                    Click(compose, "btnSender");
+                    ServerFixture.Click(compose, "btnSender");
                 }
             };
             user.Start();
@@ -88,11 +88,6 @@ namespace TeldaFen.Tests
             ServerFixture.Close(shell);
 
             Assert.Null(ProxyGroup.Inst.MessageSvc.GetMessage(id));
-        }
-
-        private static void Click(Form form, string button)
-        {
-            form.BeginInvoke((MethodInvoker)((Button)form.Controls.Find(button, true)[0]).PerformClick);
         }
 
         private static List<Form> Open()

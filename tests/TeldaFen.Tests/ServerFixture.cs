@@ -1,4 +1,9 @@
 using System;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Reflection;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -129,10 +134,64 @@ namespace TeldaFen.Tests
             }
         }
 
+        /// <summary>
+        /// Sets an appSettings value for this test domain. Its config file can't carry them: once
+        /// Mono's web services are in use, a secondary AppDomain (xunit's) reads appSettings from
+        /// the web configuration, which is empty, so the test writes into that collection.
+        /// </summary>
+        public static void SetAppSetting(string key, string value)
+        {
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
+            settings[key] = value;
+        }
+
+        /// <summary>
+        /// Selects the explorer's tree node reached by the captions, as a click on it does.
+        /// </summary>
+        public static void Select(Control shell, params string[] captions)
+        {
+            TreeList tree = (TreeList)shell.Controls.Find("treeView1", true).First(c => c.Visible);
+            TreeListNodes nodes = tree.Nodes;
+            TreeListNode node = null;
+            foreach (string caption in captions)
+            {
+                node = Find(nodes, caption);
+                nodes = node.Nodes;
+            }
+            tree.FocusedNode = node;
+            Application.DoEvents();
+        }
+
+        private static TreeListNode Find(TreeListNodes nodes, string caption)
+        {
+            foreach (TreeListNode node in nodes)
+            {
+                if (Convert.ToString(node[0]).StartsWith(caption))
+                    return node;
+                TreeListNode found = Find(node.Nodes, caption);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Clicks a button of a modal window from a timer: the click is posted, so a window it
+        /// opens runs outside the timer's tick.
+        /// </summary>
+        public static void Click(Form form, string button)
+        {
+            form.BeginInvoke((MethodInvoker)((Button)form.Controls.Find(button, true)[0]).PerformClick);
+        }
+
         public ILogOnService LogOnAs(string user, string password)
         {
             ILogOnService logOn = ProxyGroup.Inst.LogOnSvc;
             logOn.LogOn(user, password);
+            // As the shell's configuration has it; written once web services are in use (see
+            // SetAppSetting).
+            SetAppSetting("EnableCatalog", "true");
             return logOn;
         }
 

@@ -1,0 +1,193 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI;
+using TeldaFen.Client.FileSelectedPart;
+using TeldaFen.Client.FolderTreePart;
+using TeldaFen.Client.Infrastructure.Shell;
+using TeldaFen.Client.UIServiceModule;
+using TeldaFen.Client.WebServiceProxyModule;
+using TeldaFen.Interface;
+using Xunit;
+
+namespace TeldaFen.Tests
+{
+    [Collection("server")]
+    public class BackupBriefcaseTests
+    {
+        private readonly ServerFixture _server;
+
+        public BackupBriefcaseTests(ServerFixture server)
+        {
+            _server = server;
+        }
+
+        [Fact]
+        public void ABackupJobMadeInTheStationCopiesItsFolderToTheMountedDevice()
+        {
+            string folder = Path.Combine(_server.DataFolder, "Public", "backup-src");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "one.txt"), "1");
+            File.WriteAllText(Path.Combine(folder, "two.txt"), "22");
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.BackupStation", "BackupStation", out root);
+
+            // Mount the device in its dialog; the message box that reports the mount is closed.
+            using (Steps(() => With<MountBackupDeviceForm>(f =>
+                    {
+                        f.RemoteIP = "127.0.0.1";
+                        f.SerialNumber = "SN-1";
+                        f.RemotePath = "station-device";
+                        f.LocalPath = "/mnt/backup";
+                        ServerFixture.Click(f, "buttonMount");
+                    }),
+                    () => With<Form>(f => f.GetType().Name == "MessageBoxForm", f => f.BeginInvoke((MethodInvoker)f.Close))))
+                Find<Button>(shell, "btnMount").PerformClick();
+            Assert.True(Find<Button>(shell, "btnRestore").Enabled);
+
+            // A new job whose source is the folder chosen in the file picker.
+            Find<Button>(shell, "btnNewBackup").PerformClick();
+            Find<Control>(shell, "edBackupTitle").Text = "Backup station job";
+            using (Steps(() => With<Form>(f => Part<FileSelectedView>(f) != null, f => ServerFixture.Select(Part<FolderTreeView>(f), "Public", "backup-src")),
+                    () => With<Form>(f => Part<FileSelectedView>(f) != null, f =>
+                    {
+                        ((DataGridView)f.Controls.Find("gridControlFiles", true)[0]).ClearSelection();
+                        ServerFixture.Click(f, "btnOK");
+                    })))
+                Find<Button>(shell, "btnAddSrcFiles").PerformClick();
+            Find<Button>(shell, "btnAddToJob").PerformClick();
+            IBackupParam job = ProxyGroup.Inst.BackupSvc.GetBackupJobs().Single(j => j.Title == "Backup station job");
+            Assert.Equal(ConfigProvideService.Instance.ToServerPath(folder), job.GetSourceFile(0));
+
+            // Run it by hand: the progress dialog closes by itself once the copy is over (one still
+            // open after 30 s is closed here, and the test fails).
+            DataGridView jobs = Find<DataGridView>(shell, "grdJobs");
+            DataGridViewRow row = jobs.Rows.Cast<DataGridViewRow>().Single(r => ((TeldaFen.Client.BackupStation.BackupJobRow)r.DataBoundItem).BackupParam.Id == job.Id);
+            jobs.CurrentCell = row.Cells[0];
+            row.Selected = true;
+            int ticks = 0;
+            bool stuck = false;
+            using (Steps(() => With<BackupProcessForm>(f => ++ticks > 150, f => { stuck = true; f.Close(); })))
+                Find<Button>(shell, "btnBackupNow").PerformClick();
+            ServerFixture.Close(shell);
+
+            Assert.False(stuck, "the progress dialog was still open after 30 s");
+            string device = Path.Combine(_server.DataFolder, "Backup", "station-device");
+            Assert.Equal("1", File.ReadAllText(Directory.GetFiles(device, "one.txt", SearchOption.AllDirectories).Single()));
+            Assert.Equal("22", File.ReadAllText(Directory.GetFiles(device, "two.txt", SearchOption.AllDirectories).Single()));
+            Assert.Equal(BackupRunState.Success, ProxyGroup.Inst.BackupSvc.GetBackupJobs().Single(j => j.Id == job.Id).LastRunState);
+        }
+
+        [Fact]
+        public void ACategoryAddedInTheBriefcaseIsStoredAndListsTheFilesPutInIt()
+        {
+            string file = Path.Combine(_server.DataFolder, "Public", "brief.txt");
+            File.WriteAllText(file, "b");
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.BriefcaseStation", "BriefcaseStation", out root);
+            TreeView categories = Find<TreeView>(shell, "treeView1");
+            categories.SelectedNode = categories.Nodes[0];
+
+            using (Steps(() => With<GeneralNameForm>(f =>
+                    {
+                        Find<Control>(f, "textContent").Text = "Station contracts";
+                        ServerFixture.Click(f, "buttonOK");
+                    })))
+                categories.ContextMenuStrip.Items["addToolStripMenuItem"].PerformClick();
+            IBriefcaseCategory category = ProxyGroup.Inst.BriefcaseSvc.GetBriefcaseCategories().Single(c => c.Name == "Station contracts");
+
+            ProxyGroup.Inst.BriefcaseSvc.AddBriefcaseFile(category.Id, file);
+            categories.SelectedNode = categories.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Station contracts");
+            Application.DoEvents();
+            DataGridView files = Find<DataGridView>(shell, "gridControlFiles");
+            Assert.Contains(files.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "brief.txt")));
+            ServerFixture.Close(shell);
+        }
+
+        [Fact]
+        public void AQuotaSetInAFoldersPropertiesIsSavedOnTheServer()
+        {
+            string folder = Path.Combine(_server.DataFolder, "Public", "quota-docs");
+            Directory.CreateDirectory(folder);
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
+            FolderTreeView tree = Part<FolderTreeView>(shell);
+            ServerFixture.Select(tree, "Public", "quota-docs");
+
+            // The tree's menu (which the tree shows itself on a right click) opens the dialog: the
+            // quota page is chosen, the limit ticked and set to 50 MB, and OK pressed.
+            using (Steps(() => With<Form>(f => Part<TeldaFen.Client.FilePropertyPart.FolderQuotaView>(f) != null, f =>
+                    {
+                        TabControl tabs = Find<TabControl>(f, "tabControlMain");
+                        tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => Part<TeldaFen.Client.FilePropertyPart.FolderQuotaView>(p) != null);
+                    }),
+                    () => With<Form>(f => Part<TeldaFen.Client.FilePropertyPart.FolderQuotaView>(f) != null, f =>
+                    {
+                        Find<CheckBox>(f, "checkEditLimit").Checked = true;
+                        Find<Control>(f, "textEditQuota").Text = "50";
+                        ServerFixture.Click(f, "buttonOK");
+                    })))
+                ((ContextMenuStrip)typeof(FolderTreeView).GetField("contextMenuStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tree))
+                    .Items["showPropToolStripMenuItem"].PerformClick();
+            ServerFixture.Close(shell);
+
+            Assert.Equal(50L * 1024 * 1024, ProxyGroup.Inst.FilePmsSvc.GetFolderDiskQuota(folder).Quota);
+        }
+
+        /// <summary>
+        /// Does the user's part in modal windows: every 200 ms the current step runs, and the next
+        /// one waits until it reports that it acted.
+        /// </summary>
+        private static Timer Steps(params Func<bool>[] steps)
+        {
+            int step = 0;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                if (step < steps.Length && steps[step]())
+                    step++;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static bool With<T>(Action<T> act) where T : Form
+        {
+            return With<T>(f => true, act);
+        }
+
+        /// <summary>
+        /// Acts on the first open window of that kind, if there is one.
+        /// </summary>
+        private static bool With<T>(Func<T, bool> match, Action<T> act) where T : Form
+        {
+            T form = Application.OpenForms.OfType<T>().FirstOrDefault(match);
+            if (form == null)
+                return false;
+            act(form);
+            return true;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        private static T Part<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                T found = control as T ?? Part<T>(control);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+    }
+}
