@@ -39,6 +39,47 @@ namespace TeldaFen.Tests
         }
 
         [Fact]
+        public void PastingOverAFileOfTheSameNameAsksAndOverwritesWhenTold()
+        {
+            string from = Path.Combine(_server.DataFolder, "Public", "paste-from");
+            string to = Path.Combine(_server.DataFolder, "Public", "paste-to");
+            Directory.CreateDirectory(from);
+            Directory.CreateDirectory(to);
+            File.WriteAllText(Path.Combine(from, "report.txt"), "new");
+            File.WriteAllText(Path.Combine(to, "report.txt"), "old");
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
+
+            ServerFixture.Select(shell, "Public", "paste-from");
+            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
+            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "report.txt"))).Selected = true;
+            ServerFixture.MenuItem(shell, "Copy").PerformClick();
+            ServerFixture.Select(shell, "Public", "paste-to");
+            // The question comes up in a modal window while the progress window runs.
+            bool asked = false;
+            using (Timer user = new Timer())
+            {
+                user.Interval = 200;
+                user.Tick += delegate
+                {
+                    Form question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "FileExistOptionForm");
+                    if (question != null && !asked)
+                    {
+                        asked = true;
+                        ServerFixture.Click(question, "buttonOverwrite");
+                    }
+                };
+                user.Start();
+                ServerFixture.MenuItem(shell, "Paste").PerformClick();
+            }
+            ServerFixture.Close(shell);
+
+            Assert.True(asked);
+            Assert.Equal("new", File.ReadAllText(Path.Combine(to, "report.txt")));
+        }
+
+        [Fact]
         public void TheRecycleBinListsWhatTheServerRecycledAndRestoresIt()
         {
             string file = Path.Combine(_server.DataFolder, "Public", "recycled.txt");

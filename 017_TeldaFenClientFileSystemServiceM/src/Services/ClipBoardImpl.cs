@@ -76,6 +76,8 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
                 MemoryStream stream = (MemoryStream)data.GetData("Preferred DropEffect", true);
                 if (stream != null)
                 {
+                    // Mono hands back the stream that was set, not a fresh copy at its start.
+                    stream.Position = 0;
                     // Any value other than Moved or Copied counts as no usable content.
                     switch ((ClipBoardState)stream.ReadByte())
                     {
