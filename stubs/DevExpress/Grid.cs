@@ -493,7 +493,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private object GetRowCellValue(int rowHandle, GridColumn column)
         {
             object row = GetRow(rowHandle);
-            return TypeDescriptor.GetProperties(row)[column.FieldName].GetValue(row);
+            // A row removed from the source can still be painted once; it has no values.
+            return row == null ? null : TypeDescriptor.GetProperties(row)[column.FieldName].GetValue(row);
         }
 
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
