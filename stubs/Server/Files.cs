@@ -463,7 +463,7 @@ namespace TeldaFen.Server
 
         public FileExtInfo[] SearchFileExtInfos(string path, bool searchSubFolders, string searchCondition)
         {
-            return Search(ExtInfos, Store.Paths.Normal(path), searchSubFolders, searchCondition).ToArray();
+            return Search(ExtInfos, Store.Paths.Normal(path), searchSubFolders, searchCondition, p => new FileExtInfo { Path = p }).ToArray();
         }
 
         public FileExtInfo2 GetFileExtInfo2(string path)
@@ -480,7 +480,7 @@ namespace TeldaFen.Server
 
         public FileExtInfo2[] SearchFileExtInfos2(string path, bool searchSubFolders, string searchCondition)
         {
-            return Search(ExtInfos2, Store.Paths.Normal(path), searchSubFolders, searchCondition).ToArray();
+            return Search(ExtInfos2, Store.Paths.Normal(path), searchSubFolders, searchCondition, p => new FileExtInfo2 { Path = p }).ToArray();
         }
 
         private static string CheckExtInfoPath(string path)
@@ -494,19 +494,24 @@ namespace TeldaFen.Server
         }
 
         /// <summary>
-        /// The infos of the items in folder (or anywhere below it) that still exist and meet the
-        /// condition.
+        /// The infos of the items in folder (or anywhere below it) that meet the condition. Every
+        /// item has one, as the client's search expects: an item with none stored has a blank one.
         /// </summary>
-        private static List<T> Search<T>(Dictionary<string, T> infos, string folder, bool deep, string condition)
+        private static List<T> Search<T>(Dictionary<string, T> infos, string folder, bool deep, string condition, Func<string, T> blank)
         {
             Func<object, bool> match = Condition.Parse(condition);
             List<T> list = new List<T>();
-            foreach (KeyValuePair<string, T> e in infos)
+            string local = Store.Paths.Local(folder);
+            if (!Directory.Exists(local))
+                return list;
+            foreach (string entry in Directory.EnumerateFileSystemEntries(local, "*", deep ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly))
             {
-                bool inside = deep ? Paths.Under(e.Key, folder) && e.Key.Length > folder.Length
-                    : string.Equals(Paths.Parent(e.Key), folder, StringComparison.OrdinalIgnoreCase);
-                if (inside && Store.Exists(Store.Paths.Local(e.Key)) && match(e.Value))
-                    list.Add(e.Value);
+                string key = Store.Paths.Normal(entry);
+                T info;
+                if (!infos.TryGetValue(key, out info))
+                    info = blank(key);
+                if (match(info))
+                    list.Add(info);
             }
             return list;
         }
