@@ -69,11 +69,13 @@ namespace TeldaFen.Client.Infrastructure.Library.Services
         }
 
         /// <summary>
-        /// A folder of the server's public, exchange or private section can become the work drive.
+        /// A folder of the server's public, exchange or private section can become the work drive,
+        /// where there are drive letters: the work drive is shown as a disk of the computer, and
+        /// a system without drive letters has no such disk to show.
         /// </summary>
         public bool CanMapWorkDrive(IFolder folder)
         {
-            if (!folder.IsFileSystemItem || folder.IsFixed)
+            if (!folder.IsFileSystemItem || folder.IsFixed || Path.DirectorySeparatorChar != '\\')
                 return false;
             foreach (string root in new string[] { _filePmsSvc.GetPublicRootPath(), _filePmsSvc.GetExchangeRootPath(), _filePmsSvc.GetPrivateRootPath(_logOnSvc.Me.Id) })
             {
