@@ -80,6 +80,30 @@ namespace TeldaFen.Tests
         }
 
         [Fact]
+        public void ASearchInAServerSectionListsTheFilesWhoseNameMatches()
+        {
+            string folder = Path.Combine(_server.DataFolder, "Public", "search-here");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "alpha.txt"), "a");
+            File.WriteAllText(Path.Combine(folder, "beta.doc"), "b");
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
+
+            ServerFixture.Select(shell, "Search");
+            Control settings = shell.Controls.Find("SearchSettingView", true).First(c => c.Visible);
+            settings.Controls.Find("textPath", true)[0].Text = folder;
+            settings.Controls.Find("textPattern", true)[0].Text = "alpha";
+            ((Button)settings.Controls.Find("btnSearch", true)[0]).PerformClick();
+            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
+            string[] shown = files.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
+            ServerFixture.Close(shell);
+
+            Assert.Contains("alpha.txt", shown);
+            Assert.DoesNotContain("beta.doc", shown);
+        }
+
+        [Fact]
         public void TheRecycleBinListsWhatTheServerRecycledAndRestoresIt()
         {
             string file = Path.Combine(_server.DataFolder, "Public", "recycled.txt");
