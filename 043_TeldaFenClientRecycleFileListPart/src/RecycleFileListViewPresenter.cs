@@ -1,6 +1,7 @@
 using System;
 using DevExpress.XtraEditors;
 using Microsoft.Practices.CompositeUI.Commands;
+using Microsoft.Practices.CompositeUI.EventBroker;
 using System.Windows.Forms;
 using TeldaFen.Client.Infrastructure.Interface;
 using TeldaFen.Client.RecycleFileListPart.Constants;
@@ -53,6 +54,16 @@ namespace TeldaFen.Client.RecycleFileListPart
         {
             View.Display(FileMngSvc.GetRecycleFiles());
             UpdateCommandsStatus();
+        }
+
+        /// <summary>
+        /// The station shows this list for a recycle bin; it is read again each time.
+        /// </summary>
+        [EventSubscription("DisplayFolderContent", ThreadOption.UserInterface)]
+        public void OnDisplayFolderContent(object sender, EventArgs<IFolder> eventArgs)
+        {
+            if (eventArgs.Data.Type == FolderType.RecycleBin)
+                RefreshList();
         }
 
         #region Command Handlers

@@ -109,13 +109,13 @@ namespace TeldaFen.Tests
             string file = Path.Combine(_server.DataFolder, "Public", "recycled.txt");
             File.WriteAllText(file, "r");
             _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
             TeldaFen.Client.WebServiceProxyModule.FileMngWS.FileManageService web = new TeldaFen.Client.WebServiceProxyModule.FileMngWS.FileManageService();
             ConfigProvideService.Instance.SetUrlHostname(web);
             web.UserAgent = TokenHolder.Token;
             web.DeleteFile(ConfigProvideService.Instance.ToServerPath(file), true);
             Assert.False(File.Exists(file));
-            WorkItem root;
-            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
 
             ServerFixture.Select(shell, "Public", "Recycle Bin");
             ListView recycled = (ListView)shell.Controls.Find("listView1", true).First(c => c.Visible);
