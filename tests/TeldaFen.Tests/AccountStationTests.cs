@@ -24,20 +24,15 @@ namespace TeldaFen.Tests
             _server.LogOnAs("admin", "admin");
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.AccountManageStation", "AccountManageStation", out root);
-            Click(shell, "buttonAddUser");
+            ServerFixture.Press(shell, "buttonAddUser");
             Find<TextBox>(shell, "textBoxUserName").Text = "dora";
             Find<TextBox>(shell, "textBoxFullName").Text = "Dora";
             Find<TextBox>(shell, "textBoxPwd").Text = "secret";
-            Click(shell, "buttonSave");
+            ServerFixture.Press(shell, "buttonSave");
             ServerFixture.Close(shell);
 
             Assert.Contains(ProxyGroup.Inst.AccountSvc.GetUsers(), u => u.UserName == "dora" && u.FullName == "Dora");
             Assert.Equal(LogOnResult.SuccessNormal, _server.LogOnAs("dora", "secret").State);
-        }
-
-        private static void Click(Control parent, string name)
-        {
-            Find<Button>(parent, name).PerformClick();
         }
 
         private static T Find<T>(Control parent, string name) where T : Control

@@ -45,11 +45,11 @@ namespace TeldaFen.Tests
                         ServerFixture.Click(f, "buttonMount");
                     }),
                     () => With<Form>(f => f.GetType().Name == "MessageBoxForm", f => f.BeginInvoke((MethodInvoker)f.Close))))
-                Find<Button>(shell, "btnMount").PerformClick();
+                ServerFixture.Press(shell, "btnMount");
             Assert.True(Find<Button>(shell, "btnRestore").Enabled);
 
             // A new job whose source is the folder chosen in the file picker.
-            Find<Button>(shell, "btnNewBackup").PerformClick();
+            ServerFixture.Press(shell, "btnNewBackup");
             Find<Control>(shell, "edBackupTitle").Text = "Backup station job";
             using (Steps(() => With<Form>(f => Part<FileSelectedView>(f) != null, f => ServerFixture.Select(Part<FolderTreeView>(f), "Public", "backup-src")),
                     () => With<Form>(f => Part<FileSelectedView>(f) != null, f =>
@@ -57,8 +57,8 @@ namespace TeldaFen.Tests
                         ((DataGridView)f.Controls.Find("gridControlFiles", true)[0]).ClearSelection();
                         ServerFixture.Click(f, "btnOK");
                     })))
-                Find<Button>(shell, "btnAddSrcFiles").PerformClick();
-            Find<Button>(shell, "btnAddToJob").PerformClick();
+                ServerFixture.Press(shell, "btnAddSrcFiles");
+            ServerFixture.Press(shell, "btnAddToJob");
             IBackupParam job = ProxyGroup.Inst.BackupSvc.GetBackupJobs().Single(j => j.Title == "Backup station job");
             Assert.Equal(ConfigProvideService.Instance.ToServerPath(folder), job.GetSourceFile(0));
 
@@ -71,7 +71,7 @@ namespace TeldaFen.Tests
             int ticks = 0;
             bool stuck = false;
             using (Steps(() => With<BackupProcessForm>(f => ++ticks > 150, f => { stuck = true; f.Close(); })))
-                Find<Button>(shell, "btnBackupNow").PerformClick();
+                ServerFixture.Press(shell, "btnBackupNow");
             ServerFixture.Close(shell);
 
             Assert.False(stuck, "the progress dialog was still open after 30 s");

@@ -33,10 +33,10 @@ namespace TeldaFen.Tests
             Control list = shell.Controls.Find("ControlView", true).First(c => c.Visible);
             Control rows = shell.Controls.Find("ContentView", true).First(c => c.Visible);
             list.Controls.Find("textName", true)[0].Text = "Tape log";
-            Press(list, "buttonAdd");
+            ServerFixture.Press(list, "buttonAdd");
             rows.Controls.Find("textName", true)[0].Text = "Reel";
-            Press(rows, "buttonAddRow");
-            Press(list, "buttonSave");
+            ServerFixture.Press(rows, "buttonAddRow");
+            ServerFixture.Press(list, "buttonSave");
             ServerFixture.Close(shell);
 
             ICatalogTemp saved = ProxyGroup.Inst.CatalogSvc.GetCatalogTemps().Single(t => t.Name == "Tape log");
@@ -121,18 +121,13 @@ namespace TeldaFen.Tests
 
             Control search = shell.Controls.Find("CatalogSearchView", true).First(c => c.Visible);
             search.Controls.Find("textKeyword1", true)[0].Text = "beacon";
-            Press(search, "buttonSearch");
+            ServerFixture.Press(search, "buttonSearch");
             DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
             string[] shown = files.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
             ServerFixture.Close(shell);
 
             Assert.Contains("lighthouse.txt", shown);
             Assert.DoesNotContain("mill.txt", shown);
-        }
-
-        private static void Press(Control view, string button)
-        {
-            ((Button)view.Controls.Find(button, true)[0]).PerformClick();
         }
     }
 }

@@ -94,7 +94,7 @@ namespace TeldaFen.Tests
             Control settings = shell.Controls.Find("SearchSettingView", true).First(c => c.Visible);
             settings.Controls.Find("textPath", true)[0].Text = folder;
             settings.Controls.Find("textPattern", true)[0].Text = "alpha";
-            ((Button)settings.Controls.Find("btnSearch", true)[0]).PerformClick();
+            ServerFixture.Press(settings, "btnSearch");
             DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
             string[] shown = files.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
             ServerFixture.Close(shell);

@@ -53,7 +53,7 @@ namespace TeldaFen.Tests
             Assert.Equal(1, recorder.Runs);
 
             LayoutView view = (LayoutView)shell.Controls.Find("LayoutView", true)[0];
-            ((Button)view.Controls.Find("buttonQuery", true)[0]).PerformClick();
+            ServerFixture.Press(view, "buttonQuery");
             Assert.Contains(((ILayoutView)view).Rows, r => r.UserName == "admin" && r.Op == "登录" && r.IP == "127.0.0.1");
 
             ServerFixture.Close(shell);

@@ -80,7 +80,7 @@ namespace TeldaFen.Tests
 
             Control seek = shell.Controls.Find("MessageSeekView", true).First(c => c.Visible);
             seek.Controls.Find("txtTitle", true)[0].Text = "Old notice";
-            ((Button)seek.Controls.Find("btnQuery", true)[0]).PerformClick();
+            ServerFixture.Press(seek, "btnQuery");
             DataGridView found = (DataGridView)shell.Controls.Find("grdMsg", true).First(c => c.Visible);
             Assert.Equal(1, found.Rows.Count);
             found.Rows[0].Selected = true;

@@ -177,6 +177,14 @@ namespace TeldaFen.Tests
         }
 
         /// <summary>
+        /// Clicks the button of that name below the control, as a user does.
+        /// </summary>
+        public static void Press(Control parent, string button)
+        {
+            parent.Controls.Find(button, true).OfType<Button>().First().PerformClick();
+        }
+
+        /// <summary>
         /// Clicks a button of a modal window from a timer: the click is posted, so a window it
         /// opens runs outside the timer's tick.
         /// </summary>
