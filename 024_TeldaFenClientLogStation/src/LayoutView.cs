@@ -17,6 +17,7 @@ namespace TeldaFen.Client.LogStation
     public partial class LayoutView : DevExpress.XtraEditors.XtraUserControl, ILayoutView
     {
         private LayoutViewPresenter _presenter;
+        private bool _commandStatePending;
 
         [CreateNew]
         public LayoutViewPresenter Presenter
@@ -86,7 +87,17 @@ namespace TeldaFen.Client.LogStation
             ListViewItem item = new ListViewItem(new string[] { log.OpTime.ToString(), log.UserName, log.IP, log.Op, log.Info, log.Result });
             item.Tag = log;
             listLog.Items.Add(item);
-            _presenter.SelectedItemsChange();
+            // The restore commands look at every row, so their state is worked out once, after
+            // the rows of a query are in, not once per row.
+            if (!_commandStatePending)
+            {
+                _commandStatePending = true;
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    _commandStatePending = false;
+                    _presenter.SelectedItemsChange();
+                });
+            }
         }
 
         public void ShowLogonReport(DateTime from, DateTime to, IEnumerable<LogonItem> items)
