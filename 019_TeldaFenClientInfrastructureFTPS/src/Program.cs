@@ -1,5 +1,7 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace TeldaFen.Client.Infrastructure.FTPShell
 {
@@ -12,6 +14,10 @@ namespace TeldaFen.Client.Infrastructure.FTPShell
         static void Main()
         {
             Application.EnableVisualStyles();
+            Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
+            {
+                XtraMessageBox.Show(e.Exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
             Application.Run(new FTPLoginForm());
         }
     }
