@@ -126,7 +126,8 @@ namespace TeldaFen.Client.LogOnModule
 
         /// <summary>
         /// Sets the server, then asks it to log the user on. Only SuccessNormal and SuccessAdmin
-        /// count; every refusal and a failed call are shown, and false is returned.
+        /// count; every refusal, a failed call and a port that is not a number are shown, and
+        /// false is returned.
         /// </summary>
         private bool LogOn()
         {
@@ -163,6 +164,10 @@ namespace TeldaFen.Client.LogOnModule
                 ShowRefusal(Resources.LogOnError + ex.Message);
             }
             catch (WebException ex)
+            {
+                ShowRefusal(Resources.ConnectFail + ex.Message);
+            }
+            catch (FormatException ex)
             {
                 ShowRefusal(Resources.ConnectFail + ex.Message);
             }

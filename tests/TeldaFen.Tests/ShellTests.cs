@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -28,7 +30,7 @@ namespace TeldaFen.Tests
         }
 
         [Fact]
-        public void LoginFormRefusesAWrongPasswordThenLogsOn()
+        public void LoginFormRefusesAWrongPasswordAndABadPortThenLogsOn()
         {
             ProxyGroup.Inst.LogOnSvc.LogOff();
             WorkItem root = ServerFixture.CreateRootWorkItem("TeldaFen.Client.WebServiceProxyModule",
@@ -47,12 +49,84 @@ namespace TeldaFen.Tests
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
             Assert.Equal(LogOnResult.Fail, logOn.State);
 
+            // A port that is not a number is refused as an unreachable server is.
+            Field<ComboBoxEdit>(form, "comboBoxServer").Text = "127.0.0.1:abc";
             Field<TextEdit>(form, "textBoxPwd").Text = "admin";
+            using (Timer closeRefusals = CloseMessageBoxes())
+                Field<SimpleButton>(form, "buttonLogin").PerformClick();
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
+
+            Field<ComboBoxEdit>(form, "comboBoxServer").Text = server;
             Field<SimpleButton>(form, "buttonLogin").PerformClick();
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal(LogOnResult.SuccessAdmin, logOn.State);
             Assert.Equal(server, ConfigProvideService.Instance.ServerAddress);
             form.Dispose();
+        }
+
+        /// <summary>
+        /// The shell as its Main runs it: logged on through its dialog, an exception that leaves a
+        /// call on the main window's message loop (as a click's handler does when the server refuses)
+        /// is shown in the error box and the main window stays.
+        /// </summary>
+        [Fact]
+        public void AnExceptionThatLeavesAHandlerIsShownAndTheShellGoesOn()
+        {
+            ProxyGroup.Inst.LogOnSvc.LogOff();
+            string server = ConfigProvideService.Instance.ServerAddress;
+            string stateFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string stateFolderBefore = System.Configuration.ConfigurationManager.AppSettings["RootWorkItemDir"];
+            ServerFixture.SetAppSetting("RootWorkItemDir", stateFolder);
+            FieldInfo handlers = typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static);
+            object handlersBefore = handlers.GetValue(null);
+            string shown = null;
+            bool shellStayed = false;
+            int step = 0;
+            Timer user = new Timer();
+            user.Interval = 200;
+            user.Tick += delegate
+            {
+                LoginForm logOn = Application.OpenForms.OfType<LoginForm>().FirstOrDefault(f => f.Visible);
+                ShellForm shell = Application.OpenForms.OfType<ShellForm>().FirstOrDefault(f => f.Visible);
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (step == 0 && logOn != null)
+                {
+                    Field<ComboBoxEdit>(logOn, "comboBoxServer").Text = server;
+                    Field<ComboBoxEdit>(logOn, "comboBoxUserName").Text = "admin";
+                    Field<TextEdit>(logOn, "textBoxPwd").Text = "admin";
+                    logOn.BeginInvoke((MethodInvoker)Field<SimpleButton>(logOn, "buttonLogin").PerformClick);
+                    step++;
+                }
+                else if (step == 1 && shell != null && logOn == null)
+                {
+                    Button refused = new Button();
+                    refused.Click += delegate { throw new InvalidOperationException("The role still has users"); };
+                    shell.Controls.Add(refused);
+                    shell.BeginInvoke((MethodInvoker)delegate { Click(refused); });
+                    step++;
+                }
+                else if (step == 2 && box != null)
+                {
+                    shown = box.Text + ": " + Field<string>(box, "msgbox_text");
+                    box.Close();
+                    step++;
+                }
+                else if (step == 3 && box == null)
+                {
+                    shellStayed = shell != null;
+                    user.Stop();
+                    Application.OpenForms.OfType<ShellForm>().ToList().ForEach(ServerFixture.Close);
+                }
+            };
+            user.Start();
+            Program.Main(new string[0]);
+            user.Dispose();
+            handlers.SetValue(null, handlersBefore);
+            ServerFixture.SetAppSetting("RootWorkItemDir", stateFolderBefore);
+            if (Directory.Exists(stateFolder))
+                Directory.Delete(stateFolder, true);
+            Assert.Equal("错误: The role still has users", shown);
+            Assert.True(shellStayed);
         }
 
         public class StationRecorder
@@ -88,6 +162,17 @@ namespace TeldaFen.Tests
             GlobalInfo.ExitApp = true;
             shell.Close();
             GlobalInfo.ExitApp = false;
+        }
+
+        /// <summary>
+        /// A left click, delivered to the button as Mono's message loop delivers the mouse's messages.
+        /// </summary>
+        private static void Click(Control button)
+        {
+            MethodInfo deliver = typeof(NativeWindow).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Static);
+            Type message = deliver.GetParameters()[1].ParameterType;
+            foreach (int buttonDownThenUp in new[] { 0x201, 0x202 })
+                deliver.Invoke(null, new object[] { button.Handle, Enum.ToObject(message, buttonDownThenUp), (IntPtr)1, (IntPtr)0x50005 });
         }
 
         private static DockControl Pane(Control parent, string name)
