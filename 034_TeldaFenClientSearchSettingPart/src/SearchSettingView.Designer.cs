@@ -20,6 +20,7 @@ namespace TeldaFen.Client.SearchSettingPart
             this.tabControl = new DevExpress.XtraTab.XtraTabControl();
             this.pageBasic = new DevExpress.XtraTab.XtraTabPage();
             this.pageExtra = new DevExpress.XtraTab.XtraTabPage();
+            this.pageExtra2 = new DevExpress.XtraTab.XtraTabPage();
             this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
             this.lblFileName = new DevExpress.XtraEditors.LabelControl();
             this.comboMatchMode = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -69,10 +70,27 @@ namespace TeldaFen.Client.SearchSettingPart
             this.chkPermanent = new DevExpress.XtraEditors.CheckEdit();
             this.lblRemarks = new DevExpress.XtraEditors.LabelControl();
             this.textRemarks = new DevExpress.XtraEditors.TextEdit();
+            this.lblTitle = new DevExpress.XtraEditors.LabelControl();
+            this.textTitle = new DevExpress.XtraEditors.TextEdit();
+            this.lblActors = new DevExpress.XtraEditors.LabelControl();
+            this.textActors = new DevExpress.XtraEditors.TextEdit();
+            this.lblMainContent = new DevExpress.XtraEditors.LabelControl();
+            this.textMainContent = new DevExpress.XtraEditors.TextEdit();
+            this.lblDirectors = new DevExpress.XtraEditors.LabelControl();
+            this.textDirectors = new DevExpress.XtraEditors.TextEdit();
+            this.lblPhotographers = new DevExpress.XtraEditors.LabelControl();
+            this.textPhotographers = new DevExpress.XtraEditors.TextEdit();
+            this.lblLocation = new DevExpress.XtraEditors.LabelControl();
+            this.textLocation = new DevExpress.XtraEditors.TextEdit();
+            this.lblDuration = new DevExpress.XtraEditors.LabelControl();
+            this.textDuration = new DevExpress.XtraEditors.TextEdit();
+            this.lblPackaging = new DevExpress.XtraEditors.LabelControl();
+            this.textPackaging = new DevExpress.XtraEditors.TextEdit();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
             this.tabControl.SuspendLayout();
             this.pageBasic.SuspendLayout();
             this.pageExtra.SuspendLayout();
+            this.pageExtra2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numLengthFrom)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numLengthTo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numWidthFrom)).BeginInit();
@@ -102,6 +120,7 @@ namespace TeldaFen.Client.SearchSettingPart
             this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.tabControl.Controls.Add(this.pageBasic);
             this.tabControl.Controls.Add(this.pageExtra);
+            this.tabControl.Controls.Add(this.pageExtra2);
             this.tabControl.SelectedIndex = 0;
             this.tabControl.Location = new System.Drawing.Point(3, 32);
             this.tabControl.Name = "tabControl";
@@ -559,6 +578,149 @@ namespace TeldaFen.Client.SearchSettingPart
             this.textRemarks.Size = new System.Drawing.Size(73, 20);
             this.textRemarks.TabIndex = 19;
             // 
+            // pageExtra2
+            // 
+            this.pageExtra2.AutoScroll = true;
+            this.pageExtra2.Controls.Add(this.lblTitle);
+            this.pageExtra2.Controls.Add(this.textTitle);
+            this.pageExtra2.Controls.Add(this.lblActors);
+            this.pageExtra2.Controls.Add(this.textActors);
+            this.pageExtra2.Controls.Add(this.lblMainContent);
+            this.pageExtra2.Controls.Add(this.textMainContent);
+            this.pageExtra2.Controls.Add(this.lblDirectors);
+            this.pageExtra2.Controls.Add(this.textDirectors);
+            this.pageExtra2.Controls.Add(this.lblPhotographers);
+            this.pageExtra2.Controls.Add(this.textPhotographers);
+            this.pageExtra2.Controls.Add(this.lblLocation);
+            this.pageExtra2.Controls.Add(this.textLocation);
+            this.pageExtra2.Controls.Add(this.lblDuration);
+            this.pageExtra2.Controls.Add(this.textDuration);
+            this.pageExtra2.Controls.Add(this.lblPackaging);
+            this.pageExtra2.Controls.Add(this.textPackaging);
+            this.pageExtra2.Name = "pageExtra2";
+            this.pageExtra2.Size = new System.Drawing.Size(186, 200);
+            this.pageExtra2.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.ExtraInfo2;
+            // 
+            // lblTitle
+            // 
+            this.lblTitle.Location = new System.Drawing.Point(6, 9);
+            this.lblTitle.Name = "lblTitle";
+            this.lblTitle.TabIndex = 0;
+            this.lblTitle.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.Title;
+            // 
+            // textTitle
+            // 
+            this.textTitle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textTitle.Location = new System.Drawing.Point(90, 6);
+            this.textTitle.Name = "textTitle";
+            this.textTitle.Size = new System.Drawing.Size(73, 20);
+            this.textTitle.TabIndex = 1;
+            // 
+            // lblActors
+            // 
+            this.lblActors.Location = new System.Drawing.Point(6, 33);
+            this.lblActors.Name = "lblActors";
+            this.lblActors.TabIndex = 2;
+            this.lblActors.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.Actors;
+            // 
+            // textActors
+            // 
+            this.textActors.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textActors.Location = new System.Drawing.Point(90, 30);
+            this.textActors.Name = "textActors";
+            this.textActors.Size = new System.Drawing.Size(73, 20);
+            this.textActors.TabIndex = 3;
+            // 
+            // lblMainContent
+            // 
+            this.lblMainContent.Location = new System.Drawing.Point(6, 57);
+            this.lblMainContent.Name = "lblMainContent";
+            this.lblMainContent.TabIndex = 4;
+            this.lblMainContent.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.MainContent;
+            // 
+            // textMainContent
+            // 
+            this.textMainContent.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textMainContent.Location = new System.Drawing.Point(90, 54);
+            this.textMainContent.Name = "textMainContent";
+            this.textMainContent.Size = new System.Drawing.Size(73, 20);
+            this.textMainContent.TabIndex = 5;
+            // 
+            // lblDirectors
+            // 
+            this.lblDirectors.Location = new System.Drawing.Point(6, 81);
+            this.lblDirectors.Name = "lblDirectors";
+            this.lblDirectors.TabIndex = 6;
+            this.lblDirectors.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.Directors;
+            // 
+            // textDirectors
+            // 
+            this.textDirectors.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textDirectors.Location = new System.Drawing.Point(90, 78);
+            this.textDirectors.Name = "textDirectors";
+            this.textDirectors.Size = new System.Drawing.Size(73, 20);
+            this.textDirectors.TabIndex = 7;
+            // 
+            // lblPhotographers
+            // 
+            this.lblPhotographers.Location = new System.Drawing.Point(6, 105);
+            this.lblPhotographers.Name = "lblPhotographers";
+            this.lblPhotographers.TabIndex = 8;
+            this.lblPhotographers.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.Photographers;
+            // 
+            // textPhotographers
+            // 
+            this.textPhotographers.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textPhotographers.Location = new System.Drawing.Point(90, 102);
+            this.textPhotographers.Name = "textPhotographers";
+            this.textPhotographers.Size = new System.Drawing.Size(73, 20);
+            this.textPhotographers.TabIndex = 9;
+            // 
+            // lblLocation
+            // 
+            this.lblLocation.Location = new System.Drawing.Point(6, 129);
+            this.lblLocation.Name = "lblLocation";
+            this.lblLocation.TabIndex = 10;
+            this.lblLocation.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.Location;
+            // 
+            // textLocation
+            // 
+            this.textLocation.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textLocation.Location = new System.Drawing.Point(90, 126);
+            this.textLocation.Name = "textLocation";
+            this.textLocation.Size = new System.Drawing.Size(73, 20);
+            this.textLocation.TabIndex = 11;
+            // 
+            // lblDuration
+            // 
+            this.lblDuration.Location = new System.Drawing.Point(6, 153);
+            this.lblDuration.Name = "lblDuration";
+            this.lblDuration.TabIndex = 12;
+            this.lblDuration.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.Duration;
+            // 
+            // textDuration
+            // 
+            this.textDuration.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textDuration.Location = new System.Drawing.Point(90, 150);
+            this.textDuration.Name = "textDuration";
+            this.textDuration.Size = new System.Drawing.Size(73, 20);
+            this.textDuration.TabIndex = 13;
+            // 
+            // lblPackaging
+            // 
+            this.lblPackaging.Location = new System.Drawing.Point(6, 177);
+            this.lblPackaging.Name = "lblPackaging";
+            this.lblPackaging.TabIndex = 14;
+            this.lblPackaging.Text = global::TeldaFen.Client.SearchSettingPart.Properties.Resources.Packaging;
+            // 
+            // textPackaging
+            // 
+            this.textPackaging.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
+            this.textPackaging.Location = new System.Drawing.Point(90, 174);
+            this.textPackaging.Name = "textPackaging";
+            this.textPackaging.Size = new System.Drawing.Size(73, 20);
+            this.textPackaging.TabIndex = 15;
+            // 
             // btnSearch
             // 
             this.btnSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -584,6 +746,8 @@ namespace TeldaFen.Client.SearchSettingPart
             this.pageBasic.PerformLayout();
             this.pageExtra.ResumeLayout(false);
             this.pageExtra.PerformLayout();
+            this.pageExtra2.ResumeLayout(false);
+            this.pageExtra2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numLengthFrom)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numLengthTo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numWidthFrom)).EndInit();
@@ -602,6 +766,7 @@ namespace TeldaFen.Client.SearchSettingPart
         private DevExpress.XtraTab.XtraTabControl tabControl;
         private DevExpress.XtraTab.XtraTabPage pageBasic;
         private DevExpress.XtraTab.XtraTabPage pageExtra;
+        private DevExpress.XtraTab.XtraTabPage pageExtra2;
         private DevExpress.XtraEditors.SimpleButton btnSearch;
         private DevExpress.XtraEditors.LabelControl lblFileName;
         private DevExpress.XtraEditors.ComboBoxEdit comboMatchMode;
@@ -651,5 +816,21 @@ namespace TeldaFen.Client.SearchSettingPart
         private DevExpress.XtraEditors.CheckEdit chkPermanent;
         private DevExpress.XtraEditors.LabelControl lblRemarks;
         private DevExpress.XtraEditors.TextEdit textRemarks;
+        private DevExpress.XtraEditors.LabelControl lblTitle;
+        private DevExpress.XtraEditors.TextEdit textTitle;
+        private DevExpress.XtraEditors.LabelControl lblActors;
+        private DevExpress.XtraEditors.TextEdit textActors;
+        private DevExpress.XtraEditors.LabelControl lblMainContent;
+        private DevExpress.XtraEditors.TextEdit textMainContent;
+        private DevExpress.XtraEditors.LabelControl lblDirectors;
+        private DevExpress.XtraEditors.TextEdit textDirectors;
+        private DevExpress.XtraEditors.LabelControl lblPhotographers;
+        private DevExpress.XtraEditors.TextEdit textPhotographers;
+        private DevExpress.XtraEditors.LabelControl lblLocation;
+        private DevExpress.XtraEditors.TextEdit textLocation;
+        private DevExpress.XtraEditors.LabelControl lblDuration;
+        private DevExpress.XtraEditors.TextEdit textDuration;
+        private DevExpress.XtraEditors.LabelControl lblPackaging;
+        private DevExpress.XtraEditors.TextEdit textPackaging;
     }
 }

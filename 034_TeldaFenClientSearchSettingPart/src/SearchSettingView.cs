@@ -46,6 +46,8 @@ namespace TeldaFen.Client.SearchSettingPart
         {
             _presenter.WorkItem.Commands["SearchFiles"].AddInvoker(btnSearch, "Click");
             _presenter.SearchPathChanged(textPath.Text);
+            if (!_presenter.IsSupportExtInfo2)
+                tabControl.TabPages.Remove(pageExtra2);
             _presenter.OnViewReady();
         }
 
@@ -77,6 +79,8 @@ namespace TeldaFen.Client.SearchSettingPart
             chkExpireTime.Checked = chkPermanent.Checked = false;
             dateExpireFrom.DateTime = dateExpireTo.DateTime = DateTime.Today;
             textRemarks.Text = "";
+            textTitle.Text = textActors.Text = textMainContent.Text = textDirectors.Text = "";
+            textPhotographers.Text = textLocation.Text = textDuration.Text = textPackaging.Text = "";
         }
 
         public void SetSearchPath(string path)
@@ -159,11 +163,24 @@ namespace TeldaFen.Client.SearchSettingPart
         }
 
         /// <summary>
-        /// This view has no conditions on the second extra info, so it never narrows by it.
+        /// The second extra info's conditions in the form of ExtInfoSql: each IFileExtInfo2 field
+        /// given a text must contain it; empty when none is given.
         /// </summary>
         public string ExtInfo2Sql
         {
-            get { return string.Empty; }
+            get
+            {
+                StringBuilder sql = new StringBuilder();
+                AppendLike(sql, "Title", textTitle);
+                AppendLike(sql, "Actors", textActors);
+                AppendLike(sql, "MainContent", textMainContent);
+                AppendLike(sql, "Directors", textDirectors);
+                AppendLike(sql, "Photographers", textPhotographers);
+                AppendLike(sql, "Location", textLocation);
+                AppendLike(sql, "Duration", textDuration);
+                AppendLike(sql, "Packaging", textPackaging);
+                return sql.ToString();
+            }
         }
 
         #endregion
@@ -178,6 +195,12 @@ namespace TeldaFen.Client.SearchSettingPart
             if (sql.Length > 0)
                 sql.Append(" AND ");
             sql.Append("(").Append(condition).Append(")");
+        }
+
+        private static void AppendLike(StringBuilder sql, string field, TextEdit text)
+        {
+            if (text.Text.Trim().Length > 0)
+                AppendCondition(sql, field + " LIKE " + Quote("%" + text.Text.Trim() + "%"));
         }
 
         private static string Quote(string text)

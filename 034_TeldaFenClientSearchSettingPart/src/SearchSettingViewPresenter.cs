@@ -49,6 +49,15 @@ namespace TeldaFen.Client.SearchSettingPart
             }
         }
 
+        /// <summary>
+        /// Whether the second extra info can be searched, as the properties dialog decides when it
+        /// shows its page.
+        /// </summary>
+        public bool IsSupportExtInfo2
+        {
+            get { return this.WorkItem.Services.Get<IFileSystemService>().IsSupportExtInfo2(); }
+        }
+
         public IPathTranslateService PathTranslator
         {
             get

@@ -104,6 +104,61 @@ namespace TeldaFen.Tests
         }
 
         [Fact]
+        public void ASearchByTitleFindsTheFileWhoseExtendedInfoPageGaveIt()
+        {
+            string folder = Path.Combine(_server.DataFolder, "Public", "search-titles");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "harbour.mpg"), "h");
+            File.WriteAllText(Path.Combine(folder, "other.mpg"), "o");
+            _server.LogOnAs("admin", "admin");
+            ServerFixture.SetAppSetting("EnableExtInfo2", "true");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
+
+            ServerFixture.Select(shell, "Public", "search-titles");
+            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
+            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "harbour.mpg"))).Selected = true;
+            // In the modal properties dialog the extended-info page is chosen, then a title typed
+            // on it and OK pressed.
+            bool typed = false;
+            using (Timer user = new Timer())
+            {
+                user.Interval = 200;
+                user.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Find("textEditTitle", true).Length > 0);
+                    if (dialog == null || typed)
+                        return;
+                    TabControl tabs = (TabControl)dialog.Controls.Find("tabControlMain", true)[0];
+                    Control title = dialog.Controls.Find("textEditTitle", true)[0];
+                    if (!tabs.SelectedTab.Contains(title))
+                        tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Contains(title));
+                    else
+                    {
+                        typed = true;
+                        title.Text = "Harbour's evening";
+                        ServerFixture.Click(dialog, "buttonOK");
+                    }
+                };
+                user.Start();
+                ((ContextMenuStrip)files.ContextMenuStrip).Items["propertyToolStripMenuItem"].PerformClick();
+            }
+
+            ServerFixture.Select(shell, "Search");
+            Control settings = shell.Controls.Find("SearchSettingView", true).First(c => c.Visible);
+            settings.Controls.Find("textPath", true)[0].Text = folder;
+            settings.Controls.Find("textTitle", true)[0].Text = "harbour's";
+            ServerFixture.Press(settings, "btnSearch");
+            files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
+            string[] shown = files.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
+            ServerFixture.Close(shell);
+
+            Assert.True(typed);
+            Assert.Contains("harbour.mpg", shown);
+            Assert.DoesNotContain("other.mpg", shown);
+        }
+
+        [Fact]
         public void TheRecycleBinListsWhatTheServerRecycledAndRestoresIt()
         {
             string file = Path.Combine(_server.DataFolder, "Public", "recycled.txt");

@@ -59,6 +59,15 @@ namespace TeldaFen.Client.SearchSettingPart.Properties {
         /// <summary>
         ///   重写当前线程的当前 UI 区域性的 Localized 属性。
         /// </summary>
+        internal static string Actors {
+            get {
+                return ResourceManager.GetString("Actors", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
         internal static string AllItems {
             get {
                 return ResourceManager.GetString("AllItems", resourceCulture);
@@ -104,6 +113,24 @@ namespace TeldaFen.Client.SearchSettingPart.Properties {
         /// <summary>
         ///   重写当前线程的当前 UI 区域性的 Localized 属性。
         /// </summary>
+        internal static string Directors {
+            get {
+                return ResourceManager.GetString("Directors", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
+        internal static string Duration {
+            get {
+                return ResourceManager.GetString("Duration", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
         internal static string EndWith {
             get {
                 return ResourceManager.GetString("EndWith", resourceCulture);
@@ -134,6 +161,15 @@ namespace TeldaFen.Client.SearchSettingPart.Properties {
         internal static string ExtraInfo {
             get {
                 return ResourceManager.GetString("ExtraInfo", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
+        internal static string ExtraInfo2 {
+            get {
+                return ResourceManager.GetString("ExtraInfo2", resourceCulture);
             }
         }
         
@@ -194,6 +230,24 @@ namespace TeldaFen.Client.SearchSettingPart.Properties {
         /// <summary>
         ///   重写当前线程的当前 UI 区域性的 Localized 属性。
         /// </summary>
+        internal static string Location {
+            get {
+                return ResourceManager.GetString("Location", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
+        internal static string MainContent {
+            get {
+                return ResourceManager.GetString("MainContent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
         internal static string MatType {
             get {
                 return ResourceManager.GetString("MatType", resourceCulture);
@@ -221,9 +275,27 @@ namespace TeldaFen.Client.SearchSettingPart.Properties {
         /// <summary>
         ///   重写当前线程的当前 UI 区域性的 Localized 属性。
         /// </summary>
+        internal static string Packaging {
+            get {
+                return ResourceManager.GetString("Packaging", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
         internal static string Permanent {
             get {
                 return ResourceManager.GetString("Permanent", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
+        internal static string Photographers {
+            get {
+                return ResourceManager.GetString("Photographers", resourceCulture);
             }
         }
         
@@ -278,6 +350,15 @@ namespace TeldaFen.Client.SearchSettingPart.Properties {
         internal static string System {
             get {
                 return ResourceManager.GetString("System", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   重写当前线程的当前 UI 区域性的 Localized 属性。
+        /// </summary>
+        internal static string Title {
+            get {
+                return ResourceManager.GetString("Title", resourceCulture);
             }
         }
         
