@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,12 +12,21 @@ using Xunit;
 namespace TeldaFen.Tests
 {
     [Collection("server")]
-    public class DomainAndFtpShellTests
+    public class DomainAndFtpShellTests : IDisposable
     {
         private readonly string _server = ConfigProvideService.Instance.ServerAddress;
+        // The programs' settings in out/ as the test found them (null: absent), put back after it.
+        private static readonly string[] Settings = { "DomainShell.ini", "FTPShell.ini" };
+        private readonly byte[][] _found = Settings.Select(f => File.Exists(f) ? File.ReadAllBytes(f) : null).ToArray();
 
         public DomainAndFtpShellTests(ServerFixture server)
         {
+        }
+
+        public void Dispose()
+        {
+            for (int i = 0; i < Settings.Length; i++)
+                if (_found[i] == null) File.Delete(Settings[i]); else File.WriteAllBytes(Settings[i], _found[i]);
         }
 
         [Fact]
