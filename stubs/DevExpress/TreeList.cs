@@ -368,6 +368,18 @@ namespace DevExpress.XtraTreeList
             e.Cancel = !args.CanExpand;
         }
 
+        /// <summary>
+        /// A left press on a node focuses it at once, as the tree list does; Mono's tree view selects
+        /// only on release, which never reaches it once the press has started a drag.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            TreeViewHitTestInfo hit = HitTest(e.Location);
+            if (e.Button == MouseButtons.Left && hit.Node != null && hit.Location != TreeViewHitTestLocations.PlusMinus)
+                SelectedNode = hit.Node;
+            base.OnMouseDown(e);
+        }
+
         protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
         {
             base.OnBeforeSelect(e);
