@@ -82,8 +82,18 @@ namespace DevExpress.XtraGrid
             GridView view = _mainView as GridView;
             if (view != null)
                 view.RaiseMouseDown(args);
+            // A press moves the bound list's position, and Mono's grid then selects that row
+            // alone: a Ctrl+click keeps the rows selected before it and toggles its own.
+            int[] kept = MultiSelect && (ModifierKeys & Keys.Control) != 0 ? SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToArray() : null;
             if (!args.Handled)
                 base.OnMouseDown(args);
+            int row = HitTest(e.X, e.Y).RowIndex;
+            if (kept != null && !args.Handled && row >= 0)
+            {
+                foreach (int index in kept)
+                    Rows[index].Selected = true;
+                Rows[row].Selected = !kept.Contains(row);
+            }
         }
 
         void ISupportInitialize.BeginInit()
