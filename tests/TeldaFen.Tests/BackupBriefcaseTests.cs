@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using TeldaFen.Client.FileSelectedPart;
@@ -48,19 +50,39 @@ namespace TeldaFen.Tests
                 ServerFixture.Press(shell, "btnMount");
             Assert.True(Find<Button>(shell, "btnRestore").Enabled);
 
-            // A new job whose source is the folder chosen in the file picker.
+            // A new job whose sources are the two files picked in one opening of the file picker:
+            // the user clicks the sub-folder in its tree (the hand moving by 3 pixels before the
+            // button comes up), a file in the list, then the other with Ctrl held. The steps wait
+            // 30 s at most in all; then OK is pressed with whatever is picked.
             ServerFixture.Press(shell, "btnNewBackup");
             Find<Control>(shell, "edBackupTitle").Text = "Backup station job";
-            using (Steps(() => With<Form>(f => Part<FileSelectedView>(f) != null, f => ServerFixture.Select(Part<FolderTreeView>(f), "Public", "backup-src")),
-                    () => With<Form>(f => Part<FileSelectedView>(f) != null, f =>
+            int waits = 0;
+            Func<Form, bool> picker = f => Part<FileSelectedView>(f) != null;
+            Func<Form, DataGridView> list = f => Find<DataGridView>(f, "gridControlFiles");
+            Func<Form, int, System.Drawing.Rectangle> node = (f, shake) =>
+            {
+                System.Drawing.Rectangle bounds = Nodes(Find<TreeView>(f, "treeView1").Nodes).Single(n => n.Text == "backup-src").Bounds;
+                bounds.Offset(shake, 0);
+                return bounds;
+            };
+            using (Steps(() => With<Form>(picker, f => Mouse(Find<TreeView>(f, "treeView1"), node(f, 0), true, false)),
+                    () => With<Form>(picker, f => Mouse(Find<TreeView>(f, "treeView1"), node(f, 3), false, true)),
+                    () => With<Form>(f => picker(f) && (Cell(list(f), "one.txt") != null || ++waits > 150), f => ClickFile(list(f), "one.txt")),
+                    () => With<Form>(f => picker(f) && (Picked(list(f)).SequenceEqual(new[] { "one.txt" }) || ++waits > 150), f =>
                     {
-                        ((DataGridView)f.Controls.Find("gridControlFiles", true)[0]).ClearSelection();
+                        Ctrl(true);
+                        ClickFile(list(f), "two.txt");
+                    }),
+                    () => With<Form>(f => picker(f) && (Picked(list(f)).Count() == 2 || ++waits > 150), f =>
+                    {
+                        Ctrl(false);
                         ServerFixture.Click(f, "btnOK");
                     })))
                 ServerFixture.Press(shell, "btnAddSrcFiles");
             ServerFixture.Press(shell, "btnAddToJob");
             IBackupParam job = ProxyGroup.Inst.BackupSvc.GetBackupJobs().Single(j => j.Title == "Backup station job");
-            Assert.Equal(ConfigProvideService.Instance.ToServerPath(folder), job.GetSourceFile(0));
+            Assert.Equal(new[] { "one.txt", "two.txt" }.Select(n => ConfigProvideService.Instance.ToServerPath(Path.Combine(folder, n))),
+                Enumerable.Range(0, job.SourceFileCount).Select(job.GetSourceFile).OrderBy(p => p));
 
             // Run it by hand: the progress dialog closes by itself once the copy is over (one still
             // open after 30 s is closed here, and the test fails).
@@ -177,6 +199,76 @@ namespace TeldaFen.Tests
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(string name);
+
+        [DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        [DllImport("libX11.so.6")]
+        private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+
+        [DllImport("libXtst.so.6")]
+        private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, IntPtr delay);
+
+        [DllImport("libXtst.so.6")]
+        private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, IntPtr delay);
+
+        [DllImport("libXtst.so.6")]
+        private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
+
+        /// <summary>
+        /// Moves the pointer to the middle of an area of the control, then presses and or releases
+        /// the left button there, through the X server as a user's mouse does.
+        /// </summary>
+        private static void Mouse(Control control, System.Drawing.Rectangle area, bool press, bool release)
+        {
+            System.Drawing.Point point = control.PointToScreen(new System.Drawing.Point(area.X + area.Width / 2, area.Y + area.Height / 2));
+            IntPtr display = XOpenDisplay(null);
+            XTestFakeMotionEvent(display, -1, point.X, point.Y, IntPtr.Zero);
+            if (press)
+                XTestFakeButtonEvent(display, 1, true, IntPtr.Zero);
+            if (release)
+                XTestFakeButtonEvent(display, 1, false, IntPtr.Zero);
+            XCloseDisplay(display);
+        }
+
+        /// <summary>
+        /// Holds down or lets go of Ctrl through the X server. Mono reads the key's state as the
+        /// event comes in, so a click made with Ctrl held must come in before Ctrl is let go.
+        /// </summary>
+        private static void Ctrl(bool down)
+        {
+            IntPtr display = XOpenDisplay(null);
+            XTestFakeKeyEvent(display, XKeysymToKeycode(display, (IntPtr)0xffe3), down, IntPtr.Zero);
+            XCloseDisplay(display);
+        }
+
+        /// <summary>
+        /// The name cell of the file in the list, or null while the list does not show it.
+        /// </summary>
+        private static DataGridViewCell Cell(DataGridView list, string name)
+        {
+            return list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"]).FirstOrDefault(c => Equals(c.Value, name));
+        }
+
+        private static void ClickFile(DataGridView list, string name)
+        {
+            DataGridViewCell cell = Cell(list, name);
+            if (cell != null)
+                Mouse(list, list.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false), true, true);
+        }
+
+        private static IEnumerable<string> Picked(DataGridView list)
+        {
+            return list.SelectedRows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Name"].Value).OrderBy(n => n);
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         }
 
         private static T Part<T>(Control parent) where T : Control
