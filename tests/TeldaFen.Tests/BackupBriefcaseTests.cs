@@ -27,7 +27,7 @@ namespace TeldaFen.Tests
         }
 
         [Fact]
-        public void ABackupJobMadeInTheStationCopiesItsFolderToTheMountedDevice()
+        public void ABackupJobMadeInTheStationCopiesTheFilesPickedToTheMountedDevice()
         {
             string folder = Path.Combine(_server.DataFolder, "Public", "backup-src");
             Directory.CreateDirectory(folder);
@@ -59,14 +59,15 @@ namespace TeldaFen.Tests
             int waits = 0;
             Func<Form, bool> picker = f => Part<FileSelectedView>(f) != null;
             Func<Form, DataGridView> list = f => Find<DataGridView>(f, "gridControlFiles");
+            Func<Form, TreeView> tree = f => Find<TreeView>(f, "treeView1");
             Func<Form, int, System.Drawing.Rectangle> node = (f, shake) =>
             {
-                System.Drawing.Rectangle bounds = Nodes(Find<TreeView>(f, "treeView1").Nodes).Single(n => n.Text == "backup-src").Bounds;
+                System.Drawing.Rectangle bounds = Nodes(tree(f).Nodes).Single(n => n.Text == "backup-src").Bounds;
                 bounds.Offset(shake, 0);
                 return bounds;
             };
-            using (Steps(() => With<Form>(picker, f => Mouse(Find<TreeView>(f, "treeView1"), node(f, 0), true, false)),
-                    () => With<Form>(picker, f => Mouse(Find<TreeView>(f, "treeView1"), node(f, 3), false, true)),
+            using (Steps(() => With<Form>(picker, f => Mouse(tree(f), node(f, 0), true, false)),
+                    () => With<Form>(picker, f => Mouse(tree(f), node(f, 3), false, true)),
                     () => With<Form>(f => picker(f) && (Cell(list(f), "one.txt") != null || ++waits > 150), f => ClickFile(list(f), "one.txt")),
                     () => With<Form>(f => picker(f) && (Picked(list(f)).SequenceEqual(new[] { "one.txt" }) || ++waits > 150), f =>
                     {
