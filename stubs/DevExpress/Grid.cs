@@ -404,10 +404,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void Attach(GridControl grid)
         {
             GridControl = grid;
-            grid.SelectionChanged += delegate
+            // A row removed from the bound list is still shown while the grid moves the selection
+            // off it; that change is raised once the row is gone, when rows and list agree again.
+            bool removing = false;
+            EventHandler selectionChanged = delegate
             {
-                if (SelectionChanged != null)
+                IList list = (IList)ListBindingHelper.GetList(grid.DataSource);
+                removing = list != null && grid.Rows.Count > list.Count;
+                if (!removing && SelectionChanged != null)
                     SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs());
+            };
+            grid.SelectionChanged += selectionChanged;
+            grid.RowsRemoved += delegate
+            {
+                if (removing)
+                    selectionChanged(grid, EventArgs.Empty);
             };
             grid.CurrentCellChanged += delegate
             {

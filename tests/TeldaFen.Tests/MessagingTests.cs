@@ -75,6 +75,8 @@ namespace TeldaFen.Tests
             body.Content = "-";
             body.ReceiveUserList.Add(ProxyGroup.Inst.LogOnSvc.Me.Id);
             int id = ProxyGroup.Inst.MessageSvc.SendMessage(0, body, null);
+            body.Title = "Old notice, kept";
+            int kept = ProxyGroup.Inst.MessageSvc.SendMessage(0, body, null);
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.MessageManagerStation", "MessageManagerStation", out root);
 
@@ -82,12 +84,17 @@ namespace TeldaFen.Tests
             seek.Controls.Find("txtTitle", true)[0].Text = "Old notice";
             ServerFixture.Press(seek, "btnQuery");
             DataGridView found = (DataGridView)shell.Controls.Find("grdMsg", true).First(c => c.Visible);
-            Assert.Equal(1, found.Rows.Count);
+            Assert.Equal(2, found.Rows.Count);
+            // The deleted row is the second-to-last; an error of the list would show in a message box.
             found.Rows[0].Selected = true;
-            ServerFixture.MenuItem(shell, "删除").PerformClick();
+            using (Timer closeErrors = ShellTests.CloseMessageBoxes())
+                ServerFixture.MenuItem(shell, "删除").PerformClick();
+            int shown = found.Rows.Count;
             ServerFixture.Close(shell);
 
             Assert.Null(ProxyGroup.Inst.MessageSvc.GetMessage(id));
+            Assert.NotNull(ProxyGroup.Inst.MessageSvc.GetMessage(kept));
+            Assert.Equal(1, shown);
         }
 
         private static List<Form> Open()
