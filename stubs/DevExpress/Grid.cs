@@ -86,6 +86,12 @@ namespace DevExpress.XtraGrid
                 base.OnMouseDown(args);
         }
 
+        /// <summary>Makes the row's first cell current, or no cell for -1, and leaves the selection as it is.</summary>
+        internal void SetCurrentRow(int rowIndex)
+        {
+            SetCurrentCellAddressCore(rowIndex < 0 ? -1 : 0, rowIndex, true, false, false);
+        }
+
         void ISupportInitialize.BeginInit()
         {
             _initializing = true;
@@ -298,10 +304,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return GridControl.CurrentCellAddress.Y; }
             set
             {
-                if (value < 0 || value >= RowCount)
-                    GridControl.CurrentCell = null;
+                int row = value < 0 || value >= RowCount ? -1 : value;
+                // A multi-select view keeps its selected rows when the focus moves.
+                if (OptionsSelection.MultiSelect)
+                    GridControl.SetCurrentRow(row);
                 else
-                    GridControl.CurrentCell = GridControl.Rows[value].Cells[0];
+                    GridControl.CurrentCell = row < 0 ? null : GridControl.Rows[row].Cells[0];
             }
         }
 

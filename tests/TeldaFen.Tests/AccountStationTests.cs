@@ -35,6 +35,27 @@ namespace TeldaFen.Tests
             Assert.Equal(LogOnResult.SuccessNormal, _server.LogOnAs("dora", "secret").State);
         }
 
+        [Fact]
+        public void TwoUsersSelectedTogetherAreBothDisabledBySave()
+        {
+            _server.LogOnAs("admin", "admin");
+            string[] names = { "ivo", "jan" };
+            foreach (string name in names)
+                ProxyGroup.Inst.AccountSvc.AddUser(ProxyGroup.Inst.DataProvider.CreateUser(0, name, "", name, "pw"));
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.AccountManageStation", "AccountManageStation", out root);
+            // The user picks jan, then ivo: the first saved is not the last picked.
+            DataGridView list = Find<DataGridView>(shell, "gridUserlist");
+            list.ClearSelection();
+            foreach (DataGridViewRow row in list.Rows.Cast<DataGridViewRow>().Reverse())
+                row.Selected = row.Cells.Cast<DataGridViewCell>().Any(c => names.Contains(c.Value));
+            Find<RadioButton>(shell, "radDisabled").Checked = true;
+            ServerFixture.Press(shell, "buttonSave");
+            ServerFixture.Close(shell);
+
+            Assert.All(names, name => Assert.True(ProxyGroup.Inst.AccountSvc.GetUsers().Single(u => u.UserName == name).Disabled));
+        }
+
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
