@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.XtraTab: a tab control and its pages, on the Windows Forms tab control.
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -19,6 +20,16 @@ namespace DevExpress.XtraTab
             if (page != null && !page.PageEnabled)
                 e.Cancel = true;
             base.OnSelecting(e);
+        }
+
+        /// <summary>
+        /// The focus leaving a page that is being removed comes here before the selected index is
+        /// set back; the page that index names may be gone, so there is no page to enter then.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (SelectedIndex < TabCount)
+                base.OnEnter(e);
         }
 
         void ISupportInitialize.BeginInit() { }

@@ -58,8 +58,9 @@ namespace TeldaFen.Tests
             DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
             files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "clip.txt"))).Selected = true;
 
-            // The catalog dialog is modal: a timer picks the template, creates the record, types its
-            // title, applies it and closes, each click posted so the dialog runs it outside the tick.
+            // The catalog dialog is modal: a timer picks the template, creates a record and deletes it
+            // with the focus on its button, creates the record again, types its title, applies it and
+            // closes, each click posted so the dialog runs it outside the tick.
             int step = 0;
             Timer user = new Timer();
             user.Interval = 200;
@@ -79,6 +80,17 @@ namespace TeldaFen.Tests
                 else if (step == 1 && grids.Length > 0)
                 {
                     step = 2;
+                    dialog.Controls.Find("buttonDelete", true)[0].Focus();
+                    ServerFixture.Click(dialog, "buttonDelete");
+                }
+                else if (step == 2 && grids.Length == 0)
+                {
+                    step = 3;
+                    ServerFixture.Click(dialog, "buttonCreate");
+                }
+                else if (step == 3 && grids.Length > 0)
+                {
+                    step = 4;
                     DataGridView grid = (DataGridView)grids[0];
                     grid.CurrentCell = grid.Rows[0].Cells["Content"];
                     grid.BeginEdit(true);
@@ -86,9 +98,9 @@ namespace TeldaFen.Tests
                     grid.EndEdit();
                     ServerFixture.Click(dialog, "buttonApply");
                 }
-                else if (step == 2)
+                else if (step == 4)
                 {
-                    step = 3;
+                    step = 5;
                     ServerFixture.Click(dialog, "buttonOK");
                 }
             };
