@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -274,6 +275,9 @@ namespace DevExpress.XtraEditors
         public DateEdit()
         {
             Properties = new RepositoryItemDateEdit();
+            // Only the custom format changes after this: a change of Format makes the box anew,
+            // which loses the focus.
+            Format = DateTimePickerFormat.Custom;
             ShowValue();
         }
 
@@ -306,15 +310,21 @@ namespace DevExpress.XtraEditors
             _showing = true;
             if (_editValue is DateTime)
             {
-                Format = DateTimePickerFormat.Short;
+                CustomFormat = ShortDate;
                 Value = (DateTime)_editValue;
             }
             else
             {
-                Format = DateTimePickerFormat.Custom;
                 CustomFormat = " ";
             }
+            // A new custom format is not painted by itself.
+            Invalidate();
             _showing = false;
+        }
+
+        private static string ShortDate
+        {
+            get { return CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern; }
         }
 
         protected override void OnValueChanged(EventArgs eventargs)
@@ -329,6 +339,38 @@ namespace DevExpress.XtraEditors
             base.OnCloseUp(eventargs);
             // Choosing the date already shown in an empty box changes no Value, yet sets the date.
             EditValue = Value;
+        }
+
+        /// <summary>
+        /// An empty box shows today's date in fields once entered, so a date can be typed; it is
+        /// painted at once, so the click that entered it picks the field under the pointer.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (_editValue == null)
+            {
+                _showing = true;
+                CustomFormat = ShortDate;
+                Value = DateTime.Today;
+                _showing = false;
+                Refresh();
+            }
+        }
+
+        /// <summary>Left without a date typed, the box is empty again.</summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            ShowValue();
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            // A typed digit sets the date shown, also where it leaves the Value as it was.
+            if (char.IsDigit(e.KeyChar))
+                EditValue = Value;
         }
     }
 
