@@ -254,6 +254,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public partial class GridView : BaseView
     {
+        // Drawn where an image column has no image: an empty cell value draws a missing-image cross.
+        private static readonly Image NoImage = new Bitmap(1, 1);
         private int _focusedRowHandle = -1;
 
         public GridView()
@@ -525,7 +527,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (images != null)
             {
                 object value = e.Value;
-                e.Value = null;
+                e.Value = NoImage;
                 foreach (ImageComboBoxItem item in images.Items)
                 {
                     if (Equals(item.Value, value) && item.ImageIndex >= 0)
