@@ -96,6 +96,12 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>Makes the row's first cell current, or no cell for -1, and leaves the selection as it is.</summary>
+        internal void SetCurrentRow(int rowIndex)
+        {
+            SetCurrentCellAddressCore(rowIndex < 0 ? -1 : 0, rowIndex, true, false, false);
+        }
+
         void ISupportInitialize.BeginInit()
         {
             _initializing = true;
@@ -258,6 +264,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public partial class GridView : BaseView
     {
+        // Drawn where an image column has no image: an empty cell value draws a missing-image cross.
+        private static readonly Image NoImage = new Bitmap(1, 1);
         private int _focusedRowHandle = -1;
 
         public GridView()
@@ -308,10 +316,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return GridControl.CurrentCellAddress.Y; }
             set
             {
-                if (value < 0 || value >= RowCount)
-                    GridControl.CurrentCell = null;
+                int row = value < 0 || value >= RowCount ? -1 : value;
+                // A multi-select view keeps its selected rows when the focus moves.
+                if (OptionsSelection.MultiSelect)
+                    GridControl.SetCurrentRow(row);
                 else
-                    GridControl.CurrentCell = GridControl.Rows[value].Cells[0];
+                    GridControl.CurrentCell = row < 0 ? null : GridControl.Rows[row].Cells[0];
             }
         }
 
@@ -414,10 +424,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void Attach(GridControl grid)
         {
             GridControl = grid;
-            grid.SelectionChanged += delegate
+            // A row removed from the bound list is still shown while the grid moves the selection
+            // off it; that change is raised once the row is gone, when rows and list agree again.
+            bool removing = false;
+            EventHandler selectionChanged = delegate
             {
-                if (SelectionChanged != null)
+                IList list = (IList)ListBindingHelper.GetList(grid.DataSource);
+                removing = list != null && grid.Rows.Count > list.Count;
+                if (!removing && SelectionChanged != null)
                     SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs());
+            };
+            grid.SelectionChanged += selectionChanged;
+            grid.RowsRemoved += delegate
+            {
+                if (removing)
+                    selectionChanged(grid, EventArgs.Empty);
             };
             grid.CurrentCellChanged += delegate
             {
@@ -516,7 +537,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (images != null)
             {
                 object value = e.Value;
-                e.Value = null;
+                e.Value = NoImage;
                 foreach (ImageComboBoxItem item in images.Items)
                 {
                     if (Equals(item.Value, value) && item.ImageIndex >= 0)
