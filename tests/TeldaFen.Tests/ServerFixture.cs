@@ -208,6 +208,30 @@ namespace TeldaFen.Tests
             _server.Kill();
             _server.WaitForExit();
             Directory.Delete(DataFolder, true);
+            DisposeCallTimeouts();
+        }
+
+        /// <summary>
+        /// Under Mono each SOAP call leaves a Task.Delay timer of its 100 s timeout behind. Thousands
+        /// of them keep Mono's timer thread sorting its list as they end, and when the unload of the
+        /// test domain aborts it in a sort the run hangs. The calls they time out are over: they are
+        /// disposed, and the timer thread, woken, takes them out of its list at once.
+        /// </summary>
+        private static void DisposeCallTimeouts()
+        {
+            Type scheduler = typeof(System.Threading.Timer).GetNestedType("Scheduler", BindingFlags.NonPublic);
+            FieldInfo instance = scheduler == null ? null : scheduler.GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
+            if (instance == null)
+                return;
+            object timers = instance.GetValue(null);
+            FieldInfo callback = typeof(System.Threading.Timer).GetField("callback", BindingFlags.NonPublic | BindingFlags.Instance);
+            System.Threading.Timer[] pending;
+            lock (timers)
+                pending = ((System.Collections.Generic.List<System.Threading.Timer>)scheduler.GetField("list", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(timers)).ToArray();
+            foreach (System.Threading.Timer timer in pending)
+                if (((Delegate)callback.GetValue(timer)).Method.DeclaringType == typeof(System.Threading.Tasks.Task))
+                    timer.Dispose();
+            scheduler.GetMethod("WakeupScheduler", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timers, null);
         }
     }
 
