@@ -307,11 +307,16 @@ namespace DevExpress.XtraEditors
 
         private void ShowValue()
         {
+            ShowDate(_editValue);
+        }
+
+        private void ShowDate(object date)
+        {
             _showing = true;
-            if (_editValue is DateTime)
+            if (date is DateTime)
             {
                 CustomFormat = ShortDate;
-                Value = (DateTime)_editValue;
+                Value = (DateTime)date;
             }
             else
             {
@@ -350,11 +355,8 @@ namespace DevExpress.XtraEditors
             base.OnEnter(e);
             if (_editValue == null)
             {
-                _showing = true;
-                CustomFormat = ShortDate;
-                Value = DateTime.Today;
-                _showing = false;
-                Refresh();
+                ShowDate(DateTime.Today);
+                Update();
             }
         }
 
