@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using TeldaFen.Client.Infrastructure.Shell;
 using TeldaFen.Client.WebServiceProxyModule;
+using TeldaFen.Interface;
+using TeldaFen.Interface.Services;
 using Xunit;
 
 namespace TeldaFen.Tests
@@ -104,12 +106,16 @@ namespace TeldaFen.Tests
         }
 
         [Fact]
-        public void ASearchByTitleFindsTheFileWhoseExtendedInfoPageGaveIt()
+        public void ASearchByTitleAndRemarkInTwoFoldersFindsTheFilesMatchingBoth()
         {
             string folder = Path.Combine(_server.DataFolder, "Public", "search-titles");
+            string second = Path.Combine(_server.DataFolder, "Public", "search-titles2");
             Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(second);
             File.WriteAllText(Path.Combine(folder, "harbour.mpg"), "h");
             File.WriteAllText(Path.Combine(folder, "other.mpg"), "o");
+            File.WriteAllText(Path.Combine(second, "quay.mpg"), "q");
+            File.WriteAllText(Path.Combine(second, "pier.mpg"), "p");
             _server.LogOnAs("admin", "admin");
             ServerFixture.SetAppSetting("EnableExtInfo2", "true");
             WorkItem root;
@@ -143,11 +149,27 @@ namespace TeldaFen.Tests
                 user.Start();
                 ((ContextMenuStrip)files.ContextMenuStrip).Items["propertyToolStripMenuItem"].PerformClick();
             }
+            // No client screen writes the first extended info's remark: the service sets it.
+            IFileManageService fileMng = root.Services.Get<IFileManageService>();
+            IDataStructProvideService data = root.Services.Get<IDataStructProvideService>();
+            foreach (string file in new[] { Path.Combine(folder, "harbour.mpg"), Path.Combine(second, "quay.mpg") })
+            {
+                IFileExtInfo remark = data.CreateFileExtInfo(file);
+                remark.Info = "remark one";
+                fileMng.SetFileExtInfo(remark);
+            }
+            foreach (string file in new[] { Path.Combine(second, "quay.mpg"), Path.Combine(second, "pier.mpg") })
+            {
+                IFileExtInfo2 title = data.CreateFileExtInfo2(file);
+                title.Title = "Harbour's morning";
+                fileMng.SetFileExtInfo2(title);
+            }
 
             ServerFixture.Select(shell, "Search");
             Control settings = shell.Controls.Find("SearchSettingView", true).First(c => c.Visible);
-            settings.Controls.Find("textPath", true)[0].Text = folder;
+            settings.Controls.Find("textPath", true)[0].Text = folder + ";" + second;
             settings.Controls.Find("textTitle", true)[0].Text = "harbour's";
+            settings.Controls.Find("textRemarks", true)[0].Text = "remark";
             ServerFixture.Press(settings, "btnSearch");
             files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
             string[] shown = files.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Select(c => Convert.ToString(c.Value)).ToArray();
@@ -155,7 +177,9 @@ namespace TeldaFen.Tests
 
             Assert.True(typed);
             Assert.Contains("harbour.mpg", shown);
+            Assert.Contains("quay.mpg", shown);
             Assert.DoesNotContain("other.mpg", shown);
+            Assert.DoesNotContain("pier.mpg", shown);
         }
 
         [Fact]

@@ -49,6 +49,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
                     extInfoSearcher.WaitSearchDone();
 
                     IFile searchResult;
+                    List<IFile> hits = new List<IFile>();
                     foreach (IFileExtInfo extInfo in extInfoSearcher.Result)
                     {
                         // Matching is by exact path string, so the server's path spelling must
@@ -56,26 +57,27 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
                         if (collector.Files.TryGetValue(extInfo.Path, out searchResult))
                         {
                             ((RealFile)searchResult).SetExtInfo(extInfo);
-                            result.Add(searchResult);
+                            hits.Add(searchResult);
                         }
                     }
                     if (!string.IsNullOrEmpty(extInfo2Sql))
                     {
-                        // A second query replaces the first query's hits instead of narrowing
-                        // them; files that match only the first query are dropped.
-                        result.Clear();
+                        // A second query narrows this path's hits of the first query.
+                        HashSet<IFile> firstHits = new HashSet<IFile>(hits);
+                        hits.Clear();
                         FileExtInfo2Searcher extInfo2Searcher = new FileExtInfo2Searcher(_fileMngSvc, one, cond.SearchSubFolder, extInfo2Sql);
                         extInfo2Searcher.BeginSearch();
                         extInfo2Searcher.WaitSearchDone();
                         foreach (IFileExtInfo2 extInfo2 in extInfo2Searcher.Result)
                         {
-                            if (collector.Files.TryGetValue(extInfo2.Path, out searchResult))
+                            if (collector.Files.TryGetValue(extInfo2.Path, out searchResult) && firstHits.Contains(searchResult))
                             {
                                 ((RealFile)searchResult).SetExtInfo2(extInfo2);
-                                result.Add(searchResult);
+                                hits.Add(searchResult);
                             }
                         }
                     }
+                    result.AddRange(hits);
                 }
                 else
                 {
