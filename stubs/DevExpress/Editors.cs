@@ -167,6 +167,18 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemComboBox Properties { get; private set; }
+
+        /// <summary>An index outside the items leaves no item selected and the box empty.</summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set
+            {
+                base.SelectedIndex = value >= 0 && value < Items.Count ? value : -1;
+                if (base.SelectedIndex < 0)
+                    Text = "";
+            }
+        }
     }
 
     /// <summary>

@@ -47,7 +47,8 @@ namespace TeldaFen.Tests
         public void ACatalogMadeInTheDialogOfAFileIsStored()
         {
             _server.LogOnAs("admin", "admin");
-            ProxyGroup.Inst.CatalogSvc.AddCatalogTemp("Clip sheet", OneItemTemp);
+            foreach (ICatalogTemp old in ProxyGroup.Inst.CatalogSvc.GetCatalogTemps().ToList())
+                ProxyGroup.Inst.CatalogSvc.DeleteCatalogTemp(old.Id);
             string folder = Path.Combine(_server.DataFolder, "Public", "catalog-clips");
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "clip.txt");
@@ -57,6 +58,28 @@ namespace TeldaFen.Tests
             ServerFixture.Select(shell, "Public", "catalog-clips");
             DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
             files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "clip.txt"))).Selected = true;
+
+            // Before any template exists the dialog opens with an empty template box and 关闭
+            // closes it; a dialog still open after ten seconds is closed and fails the test.
+            string emptyTemps = null;
+            int ticks = 0;
+            Timer closer = new Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Controls.Find("buttonCreate", true).Length > 0);
+                if (dialog != null && emptyTemps == null)
+                {
+                    emptyTemps = dialog.Controls.Find("comboBoxEditTemps", true)[0].Text;
+                    ServerFixture.Click(dialog, "buttonOK");
+                }
+                else if (dialog != null && ++ticks == 50)
+                    dialog.Close();
+            };
+            closer.Start();
+            ((ContextMenuStrip)files.ContextMenuStrip).Items["catalogToolStripMenuItem"].PerformClick();
+            closer.Dispose();
+            ProxyGroup.Inst.CatalogSvc.AddCatalogTemp("Clip sheet", OneItemTemp);
 
             // The catalog dialog is modal: a timer picks the template, creates a record and deletes it
             // with the focus on its button, creates the record again, types its title, applies it and
@@ -109,6 +132,8 @@ namespace TeldaFen.Tests
             user.Dispose();
             ServerFixture.Close(shell);
 
+            Assert.Equal("", emptyTemps);
+            Assert.True(ticks < 50);
             Assert.True(ProxyGroup.Inst.CatalogSvc.IsHaveCatalog(file));
             ICatalog stored = ProxyGroup.Inst.CatalogSvc.GetCatalogsByServerFilePath(null, file).Single();
             Assert.Contains("Harbour at dusk", stored.Catalog);
