@@ -156,8 +156,8 @@ namespace TeldaFen.Client.AccountManageStation
 				if (rowData.Id == role.Id)
 				{
 					rowData.Set(role);
-                    // Commits the in-place change so the grid redraws the updated row.
-                    this.BindingContext[this.roleDataRowBindingSource].EndCurrentEdit();
+                    // Raises a list-changed notice for the in-place change so the grid redraws the updated row.
+                    this.roleDataRowBindingSource.ResetItem(i);
                     this.grvRoleList.FocusedRowHandle = -1;
                     return;
 				}

@@ -180,10 +180,10 @@ namespace TeldaFen.Client.AccountManageStation
                 if (item.Id == user.Id)
                 {
                     item.User = user;
-                    // Replacing the User on an existing item raises no list change, so the pending
-                    // edit is committed to push the new values to the grid; the focused row is
-                    // then cleared.
-                    this.BindingContext[iValneVikUserBindingSource].EndCurrentEdit();
+                    // Replacing the User on an existing item raises no list change, so a
+                    // list-changed notice is raised for the row to push the new values to the
+                    // grid; the focused row is then cleared.
+                    this.iValneVikUserBindingSource.ResetItem(i);
                     grvUserlist.FocusedRowHandle = -1;
                     return;
                 }
