@@ -11,6 +11,7 @@ namespace TeldaFen.Client.AddMsgAttachmentServiceModule
     {
         private AttachmentFolder _root = new AttachmentFolder(null, "ROOT");
         private List<IBasicFile> _basicList = new List<IBasicFile>();
+        private Dictionary<IBasicFile, IBasicFile> _addedFolders = new Dictionary<IBasicFile, IBasicFile>();
 
         public MsgAttachmentFileTree()
         {
@@ -28,6 +29,7 @@ namespace TeldaFen.Client.AddMsgAttachmentServiceModule
         {
             _root = new AttachmentFolder(null, "ROOT");
             _basicList.Clear();
+            _addedFolders.Clear();
         }
 
         /// <summary>
@@ -76,6 +78,7 @@ namespace TeldaFen.Client.AddMsgAttachmentServiceModule
             else if (file is IFolder )
             {
                 AttachmentFolder newFolder = AddFolder(parent as AttachmentFolder, file as IFolder);
+                _addedFolders[newFolder] = file;
                 return newFolder;
             }
             else
@@ -85,19 +88,28 @@ namespace TeldaFen.Client.AddMsgAttachmentServiceModule
         }
 
         /// <summary>
-        /// FileList entries are matched by FullPath, and only the first match is removed. Virtual
-        /// folders always report an empty FullPath, so deleting a folder can remove an unrelated
-        /// entry whose path is also empty.
+        /// FileList entries for files are matched by FullPath, and only the first match is removed.
+        /// Virtual folders always report an empty FullPath, so folders are matched by the outside
+        /// item they were added from.
         /// </summary>
         public void Delete(IBasicFile file)
         {
             Guard.ArgumentAssert(Include(file), "");
-            for (int i = 0; i < _basicList.Count; i++)
+            IBasicFile realFolder;
+            if (_addedFolders.TryGetValue(file, out realFolder))
             {
-                if (_basicList[i].FullPath == file.FullPath)
+                _basicList.Remove(realFolder);
+                _addedFolders.Remove(file);
+            }
+            else if ((file is AttachmentFolder) == false)
+            {
+                for (int i = 0; i < _basicList.Count; i++)
                 {
-                    _basicList.RemoveAt(i);
-                    break;
+                    if (_basicList[i].FullPath == file.FullPath)
+                    {
+                        _basicList.RemoveAt(i);
+                        break;
+                    }
                 }
             }
             if (file is AttachmentFile)
