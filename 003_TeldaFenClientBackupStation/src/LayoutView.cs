@@ -457,7 +457,9 @@ namespace TeldaFen.Client.BackupStation
                     // The year is taken from the current date while the month may have moved
                     // forward, so the new date keeps that year.
                     DateTime dateBackup = new DateTime(this.dateBackup.DateTime.Year, currentMonth, (int)this.cmbWeekMonth.EditValue);
+                    this._enableDateChangedTrigger = false;
                     this.dateBackup.DateTime = dateBackup;
+                    this._enableDateChangedTrigger = true;
                 }
             }
             else if ((int)this.cmbScheduleType.EditValue == (int)BackupScheduleType.Weekly)
