@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using System.Security;
 using System.Windows.Forms;
 using TeldaFen.Interface;
 using DevExpress.XtraEditors;
@@ -56,7 +57,7 @@ namespace TeldaFen.Client.CatalogPart
             {
                 xmlItem += string.Format(
                     "\t<Attribute Name=\"{0}\" Type=\"{1}\" NotNull=\"{2}\" Repeatable=\"{3}\"></Attribute>\n",
-                    name,
+                    SecurityElement.Escape(name),
                     type.ToString(),
                     notNull.ToString(),
                     repeatable.ToString());
@@ -91,7 +92,7 @@ namespace TeldaFen.Client.CatalogPart
             if (!string.IsNullOrEmpty(name))
             {
                 // A nameless group is dropped together with all its items.
-                xmlGroup += string.Format("\t<Group Name=\"{0}\" NotNull=\"{1}\" Repeatable=\"{2}\">\n", name, notNull.ToString(), repeatable.ToString());
+                xmlGroup += string.Format("\t<Group Name=\"{0}\" NotNull=\"{1}\" Repeatable=\"{2}\">\n", SecurityElement.Escape(name), notNull.ToString(), repeatable.ToString());
 
                 foreach (XmlNode item in xn.ChildNodes)
                 {
@@ -334,8 +335,8 @@ namespace TeldaFen.Client.CatalogPart
                 case CatalogRowType.GroupBegin:
                     return string.Format(
                         "\t<Group Name=\"{0}\" AlterName=\"{1}\" NotNull=\"{2}\" Repeatable=\"{3}\">\n",
-                        row.Name,
-                        row.AlterName,
+                        SecurityElement.Escape(row.Name),
+                        SecurityElement.Escape(row.AlterName),
                         row.NotNull.ToString(),
                         row.Repeatable.ToString());
                 // The end tag matches the open tag emitted for the preceding Group row.
@@ -346,8 +347,8 @@ namespace TeldaFen.Client.CatalogPart
                     // AlterName.
                     return string.Format(
                         "\t<Item Name=\"{0}\" AlterName=\"{1}\" NotNull=\"{2}\" Repeatable=\"{3}\" Type=\"{4}\"/>\n",
-                        row.Name,
-                        row.AlterName,
+                        SecurityElement.Escape(row.Name),
+                        SecurityElement.Escape(row.AlterName),
                         row.NotNull.ToString(),
                         row.Repeatable.ToString(),
                         row.Type.ToString());

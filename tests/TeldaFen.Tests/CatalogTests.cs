@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Practices.CompositeUI;
 using TeldaFen.Client.Infrastructure.Shell;
 using TeldaFen.Client.WebServiceProxyModule;
@@ -36,11 +37,15 @@ namespace TeldaFen.Tests
             ServerFixture.Press(list, "buttonAdd");
             rows.Controls.Find("textName", true)[0].Text = "Reel";
             ServerFixture.Press(rows, "buttonAddRow");
+            rows.Controls.Find("textName", true)[0].Text = "Tape & box";
+            ServerFixture.Press(rows, "buttonAddRow");
             ServerFixture.Press(list, "buttonSave");
             ServerFixture.Close(shell);
 
             ICatalogTemp saved = ProxyGroup.Inst.CatalogSvc.GetCatalogTemps().Single(t => t.Name == "Tape log");
             Assert.Contains("<Item Name=\"Reel\"", saved.Content);
+            // A name with an ampersand is escaped, so the template still parses.
+            Assert.Equal(new[] { "Tape & box", "Reel" }, XDocument.Parse(saved.Content).Descendants("Item").Select(i => (string)i.Attribute("Name")));
         }
 
         [Fact]
