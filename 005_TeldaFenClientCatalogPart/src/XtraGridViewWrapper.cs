@@ -6,6 +6,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Xml;
+using System.Security;
 
 
 namespace TeldaFen.Client.CatalogPart
@@ -37,8 +38,8 @@ namespace TeldaFen.Client.CatalogPart
 
         public string GetCurrentCatalog()
         {
-            // Names and contents are inserted without escaping, so a quote, "<" or "&" in them
-            // yields XML that Display cannot parse back.
+            // Names and contents are escaped, so a quote, "<" or "&" in them still yields XML
+            // that Display can parse back.
             string catalog = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<CatalogData>\n";
             for (int i = 0; i < _gridView.DataRowCount; ++i)
             {
@@ -50,7 +51,7 @@ namespace TeldaFen.Client.CatalogPart
                 {
                     catalog += string.Format(
                         "\t<Group Name=\"{0}\" NotNull=\"{1}\" Repeatable=\"{2}\">\n",
-                        row.Name,
+                        SecurityElement.Escape(row.Name),
                         row.NotNull.ToString(),
                         row.Repeatable.ToString());
                 }
@@ -62,11 +63,11 @@ namespace TeldaFen.Client.CatalogPart
 
                     catalog += string.Format(
                         "\t<Attribute Name=\"{0}\" Type=\"{1}\" NotNull=\"{2}\" Repeatable=\"{3}\">{4}</Attribute>\n",
-                        row.Name,
+                        SecurityElement.Escape(row.Name),
                         row.Type.ToString(),
                         row.NotNull.ToString(),
                         row.Repeatable.ToString(),
-                        row.Content);
+                        SecurityElement.Escape(row.Content));
             }
             catalog += "</CatalogData>";
             return catalog;
