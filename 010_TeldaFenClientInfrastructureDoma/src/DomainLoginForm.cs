@@ -132,7 +132,7 @@ namespace TeldaFen.Client.Infrastructure.DomainShell
 			// 
 			// buttonManage
 			// 
-			this.buttonManage.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.buttonManage.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.buttonManage.Location = new System.Drawing.Point(278, 39);
 			this.buttonManage.Name = "buttonManage";
 			this.buttonManage.Size = new System.Drawing.Size(75, 23);

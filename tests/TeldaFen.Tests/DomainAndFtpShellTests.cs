@@ -61,6 +61,10 @@ namespace TeldaFen.Tests
             LogOn(form, "nimda");
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
             Assert.False(File.Exists("DomainShell.ini"));
+            // 管理 with the refused password leaves the dialog open for the next try.
+            using (Timer closeRefusals = ShellTests.CloseMessageBoxes())
+                ShellTests.Field<SimpleButton>(form, "buttonManage").PerformClick();
+            Assert.Equal(DialogResult.None, form.DialogResult);
             LogOn(form, "admin");
             Assert.Equal(DialogResult.OK, form.DialogResult);
             Assert.Equal(new[] { _server, "admin" }, File.ReadAllLines("DomainShell.ini"));
