@@ -91,7 +91,7 @@ namespace TeldaFen.Client.FilePropertyPart
         {
             if (ReadOnly==false)
             {
-                // Setting the quota back to its loaded value clears the flag, so saving then does
+                // Setting the quota back to its last saved value clears the flag, so saving then does
                 // nothing.
                 ModifyFlag = (_oldQuota != View.Quota);
             }
@@ -104,6 +104,7 @@ namespace TeldaFen.Client.FilePropertyPart
             if (ModifyFlag)
             {
                 FilePmsSvc.SetFolderDiskQuota(Folder.FullPath, View.Quota);
+                _oldQuota = View.Quota;
                 ModifyFlag = false;
 
             }
