@@ -464,8 +464,8 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
             return true;
         }
         /// <summary>
-        /// The loop stops at the first short read, so a source whose reads come back short before
-        /// the end stops early; the cleanup then removes the partial target.
+        /// The loop reads until the end of the source; the cleanup removes a partial target left
+        /// by a cancel or an error.
         /// </summary>
         private static bool StandardCopyFile(string srcPath, string targetPath, int blockSize, CancelProcessDelegate cancelProcessDelegate)
         {
@@ -489,7 +489,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
                                 return false;
                         }
                     }
-                    while (r >= blockSize);
+                    while (r > 0);
                     return true;
                 }
                 finally
@@ -559,7 +559,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
                                     return false;
                             }
                         }
-                        while (r >= blockSize);
+                        while (r > 0);
                     }
                     finally
                     {
@@ -593,7 +593,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services
                                     return false;
                             }
                         }
-                        while (r >= blockSize);
+                        while (r > 0);
                     }
                     finally
                     {
