@@ -63,8 +63,12 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services {
         string IPathTranslateService.ToRealPath(string dispPath) {
             string ret = dispPath;
             foreach (var item in _pathTransDir) {
-                if(TryReplaceStart(ref ret, item.Value, item.Key))
+                // A section name is mapped back only at the start, so a folder named like a
+                // section keeps its name.
+                if (ret.StartsWith(item.Value, StringComparison.Ordinal)) {
+                    ret = item.Key + ret.Substring(item.Value.Length);
                     break;
+                }
             }
             return ret;
         }
