@@ -74,7 +74,7 @@ namespace TeldaFen.Tests
         }
 
         [Fact]
-        public void LogonReportPairsLogOnsWithLogOffsPerUserAndLeavesTheOpenSessionOut()
+        public void LogonReportPairsLogOnsWithLogOffsPerUserAndEndsAnOpenSessionAtTheDaysEnd()
         {
             IDataStructProvideService data = new DataStructProvideService();
             DateTime day = new DateTime(2026, 3, 2);
@@ -87,7 +87,7 @@ namespace TeldaFen.Tests
 
             List<LogonItem> report = new LogonItemFactory(logs, logs).QueryLogonItems(day, day.AddDays(1), 0).OrderBy(i => i.From).ToList();
 
-            Assert.Equal(new[] { "user1 09:00-10:00", "user2 09:00-13:00", "user1 11:00-23:59" },
+            Assert.Equal(new[] { "user1 09:00-10:00", "user2 09:00-13:00", "user1 11:00-23:59", "user1 12:00-23:59" },
                 report.Select(i => i.Name + " " + i.From.ToString("HH:mm") + "-" + i.To.ToString("HH:mm")).ToArray());
             Assert.Equal("127.0.0.1", report[0].IP);
         }

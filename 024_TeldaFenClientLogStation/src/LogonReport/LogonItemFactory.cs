@@ -48,7 +48,7 @@ namespace TeldaFen.Client.LogStation.LogonReport
 
         /// <summary>
         /// A logon followed by another logon closes the first with no logoff; a logoff with no open
-        /// logon is dropped; a final logon with no logoff is not added.
+        /// logon is dropped; a final logon with no logoff is added with no logoff.
         /// </summary>
         private void PickLogonItemFromSysLogs(List<LogonItem> result, List<ILogItem> logs)
         {
@@ -74,6 +74,11 @@ namespace TeldaFen.Client.LogStation.LogonReport
                     result.Add(curItem);
                     curItem = null;
                 }
+            }
+            if (curItem != null)
+            {
+                curItem.SetLogOff(null);
+                result.Add(curItem);
             }
         }
 
