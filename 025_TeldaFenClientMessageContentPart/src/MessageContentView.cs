@@ -455,9 +455,11 @@ namespace TeldaFen.Client.MessageContentPart
 
             //设置审核者
             _auditorUserList.Clear();
+            _auditorRoleList.Clear();
             txtAuditorList.Text = string.Empty;
             //设置接收者
             _receiverUserList.Clear();
+            _receiverRoleList.Clear();
             SetReveiverList(msg, type);
         }
 
