@@ -616,7 +616,7 @@ namespace TeldaFen.Client.FolderTreePart {
         void IFolderTreeView.Remove(string path) {
             TreeListNode node = FindNodeInWholeTree(treeView1.Nodes, path);
             if (node != null) {
-                treeView1.Nodes.Remove(node);
+                treeView1.DeleteNode(node);
             }
         }
 
@@ -747,7 +747,7 @@ namespace TeldaFen.Client.FolderTreePart {
                 ExpandNode(node, 2);
             } else if (node != null) {
                 if (folder == null || !show) {
-                    treeView1.Nodes.Remove(node);
+                    treeView1.DeleteNode(node);
                 }
             }
         }

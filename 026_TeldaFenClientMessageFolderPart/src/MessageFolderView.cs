@@ -120,9 +120,9 @@ namespace TeldaFen.Client.MessageFolderPart
             if (e.Button == MouseButtons.Right)
             {
                 TreeListHitInfo hInfo;
-                // CalcHitInfo is given a screen point here, whereas the drop handler converts to
-                // client coordinates.
-                hInfo = treeList1.CalcHitInfo(treeList1.PointToScreen(new Point(e.X, e.Y)));
+                // CalcHitInfo is given the client point of the mouse event here, whereas the drop
+                // handler converts from screen coordinates.
+                hInfo = treeList1.CalcHitInfo(new Point(e.X, e.Y));
                 if (hInfo.Node != null)
                 {
                     IMessageFolder msgFold;
@@ -148,14 +148,14 @@ namespace TeldaFen.Client.MessageFolderPart
         /// </summary>
         private void treeList1_AfterDragNode(object sender, NodeEventArgs e)
         {
-            if (e.Node != null)
+            if (e.Node != null && e.Node.ParentNode != null)
             {
                 IMessageFolder dragedMsgFolder;
                 dragedMsgFolder = e.Node.Tag as IMessageFolder;
 
                 IMessageFolder destMsgFold;
-                // Assumes the dropped node has a parent; a node dropped at the top level has a
-                // null ParentNode.
+                // The dropped node has a parent here; a node dropped at the top level has a
+                // null ParentNode and is skipped above.
                 destMsgFold = e.Node.ParentNode.Tag as IMessageFolder;
 
                 _presenter.MoveFolder(dragedMsgFolder, destMsgFold.Id);
@@ -550,8 +550,8 @@ namespace TeldaFen.Client.MessageFolderPart
         {
             TreeListNode node;
             node = FindNodeInWholeTreeList(treeList1.Nodes, folderId);
-            // Removal goes through the root collection; the node found may sit deeper in the tree.
-            treeList1.Nodes.Remove(node);
+            // Removal goes through the tree list, so the node found may sit at any depth.
+            treeList1.DeleteNode(node);
         }
 
         /// <summary>

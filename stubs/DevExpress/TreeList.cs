@@ -239,6 +239,11 @@ namespace DevExpress.XtraTreeList
             FocusedNode = node;
         }
 
+        public void DeleteNode(TreeListNode node)
+        {
+            node.Owner.Remove(node);
+        }
+
         /// <summary>Adds a node under parentNode (null: at the top); nodeData is its first-column value or an array of column values.</summary>
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
