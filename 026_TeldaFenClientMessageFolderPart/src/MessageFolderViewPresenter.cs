@@ -73,17 +73,20 @@ namespace TeldaFen.Client.MessageFolderPart
             // 3.构建树型结构
             View.AddFolder(DataProvideSvc.CreateMessageFolder(0, 0, Resources.MailBox));
             // Repeats passes until every folder is placed, since a child can only be added once
-            // its parent node exists. A folder whose parent never appears keeps the loop running
-            // forever.
-            while (!IsBreakRecycleFolderList(msgFolderList))
+            // its parent node exists. A folder whose parent never appears is left out once a
+            // pass places nothing.
+            bool placedAny = true;
+            while (placedAny && !IsBreakRecycleFolderList(msgFolderList))
             {
+                placedAny = false;
                 foreach (MessageFolderWithDelFlag msgFolder in msgFolderList)
                 {
                     // AddFolder returns false when the parent node is not in the tree yet; the
                     // folder is retried on the next pass.
-                    if (View.AddFolder(msgFolder.MsgFolder))
+                    if (!msgFolder.IsDeleted && View.AddFolder(msgFolder.MsgFolder))
                     {
                         msgFolder.IsDeleted = true;
+                        placedAny = true;
                     }
                 }
             }

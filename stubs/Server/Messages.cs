@@ -223,7 +223,11 @@ namespace TeldaFen.Server
             Call.Logs(OpCodeType.CreateMsgFolder, name);
             if (parentId > Recycle)
                 MyFolder(parentId);
-            MessageFolder f = new MessageFolder { Id = Store.NextId(), ParentId = parentId, Name = name };
+            // A user's folder never takes the id of a system folder.
+            int id = Store.NextId();
+            while (id <= Recycle)
+                id = Store.NextId();
+            MessageFolder f = new MessageFolder { Id = id, ParentId = parentId, Name = name };
             Folders[f.Id] = f;
             FolderOwners[f.Id] = Call.UserId;
             return f;

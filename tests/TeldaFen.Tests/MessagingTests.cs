@@ -6,6 +6,7 @@ using Microsoft.Practices.CompositeUI;
 using TeldaFen.Client.Infrastructure.Shell;
 using TeldaFen.Client.WebServiceProxyModule;
 using TeldaFen.Interface;
+using TeldaFen.Interface.Services;
 using Xunit;
 
 namespace TeldaFen.Tests
@@ -24,8 +25,25 @@ namespace TeldaFen.Tests
         public void AMessageComposedInMyMessagesReachesTheReceiver()
         {
             _server.LogOnAs("admin", "admin");
+            // A folder moved into a newer one is stored before its parent; the tree still shows
+            // each folder once.
+            IMessageService messages = ProxyGroup.Inst.MessageSvc;
+            IMessageFolder projects = messages.CreateMsgFolder(0, "Projects");
+            IMessageFolder archive = messages.CreateMsgFolder(0, "Archive");
+            messages.UpdateMsgFolder(ProxyGroup.Inst.DataProvider.CreateMessageFolder(projects.Id, archive.Id, "Projects"));
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.MyMessageStation", "MyMessageStation", out root);
+            Control folderView = shell.Controls.Find("MessageFolderView", true).First(c => c.Visible);
+            List<string> folders = new List<string>();
+            Stack<TreeNode> nodes = new Stack<TreeNode>(((TreeView)folderView.Controls.Find("treeList1", true)[0]).Nodes.Cast<TreeNode>());
+            while (nodes.Count > 0)
+            {
+                TreeNode node = nodes.Pop();
+                folders.Add((node.Parent == null ? "" : node.Parent.Text + "/") + node.Text);
+                foreach (TreeNode child in node.Nodes)
+                    nodes.Push(child);
+            }
+            messages.DeleteMsgFolder(archive.Id);
 
             // The compose window and the receiver picker are modal: a timer does the user's part,
             // its clicks posted so that the next modal window runs outside the tick.
@@ -64,6 +82,8 @@ namespace TeldaFen.Tests
             IMessage sent = ProxyGroup.Inst.MessageSvc.GetNewMessages(ProxyGroup.Inst.LogOnSvc.Me.Id).Single(m => m.Body.Title == "From the station");
             Assert.Equal("Hello", sent.Body.Content);
             Assert.Contains(ProxyGroup.Inst.LogOnSvc.Me.Id, sent.Body.ReceiveUserList);
+            Assert.Equal(1, folders.Count(f => f.EndsWith("/Archive")));
+            Assert.Equal(new[] { "Archive/Projects" }, folders.Where(f => f.EndsWith("Projects")));
         }
 
         [Fact]
