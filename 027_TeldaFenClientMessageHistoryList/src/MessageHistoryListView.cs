@@ -72,6 +72,7 @@ namespace TeldaFen.Client.MessageHistoryListPart
 
         void chkEdit_CheckedChanged(object sender, EventArgs e)
         {
+            this.grvMsgHistoryList.PostEditor();
             // The row is looked up through the focused row handle, so this relies on the ticked
             // row also being the focused one.
             BindMessageListItem MsgItem = this.MsgHistoryListSource.List[this.grvMsgHistoryList.GetDataSourceRowIndex(this.grvMsgHistoryList.FocusedRowHandle)] as BindMessageListItem;

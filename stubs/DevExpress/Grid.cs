@@ -421,6 +421,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.BeginEdit(true);
         }
 
+        /// <summary>Writes the open editor's value to the row, leaving the editor open; a value
+        /// already written is not written again.</summary>
+        public void PostEditor()
+        {
+            if (GridControl.IsCurrentCellDirty)
+                GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
         internal void Attach(GridControl grid)
         {
             GridControl = grid;
