@@ -580,10 +580,12 @@ namespace TeldaFen.Client.WebServiceProxyModule {
 
             // FullName carries two values joined by the first ';'. The text before it becomes the
             // third CreateUser argument and the text after it the fourth. For example, "a;b" gives
-            // "a" and "b", and "a;" gives "a" and an empty string.
-            int k = web.FullName.IndexOf(';');
+            // "a" and "b", and "a;" gives "a" and an empty string. Text without a ';', as ToWeb
+            // sends it, is the full name alone.
+            string fullName = web.FullName == null ? string.Empty : web.FullName;
+            int k = fullName.IndexOf(';');
             IVSNetUser native = _dataProvider.CreateUser (
-                web.Id, web.UserName, web.FullName.Substring(0,k), web.FullName.Substring(k+1), web.Password );
+                web.Id, web.UserName, k < 0 ? string.Empty : fullName.Substring(0,k), k < 0 ? fullName : fullName.Substring(k+1), web.Password );
             native.DiskQuota = web.DiskQuota;
             native.Disabled = web.Disabled;
             native.ActiveTime = ToNativeDateTime(web.ActiveTime);
