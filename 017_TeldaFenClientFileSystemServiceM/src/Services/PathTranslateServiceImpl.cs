@@ -40,7 +40,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services {
         /// Replaces every occurrence of head in path, not only a leading one, and reports whether
         /// head was present.
         /// </summary>
-        private bool TryReplaceStart(ref string path, string head, string replacedHead) {
+        private bool TryReplace(ref string path, string head, string replacedHead) {
             if (path.Contains(head)) {
                 path = path.Replace(head, replacedHead);
                 return true;
@@ -54,7 +54,7 @@ namespace TeldaFen.Client.FileSystemServiceModule.Services {
                 return string.Empty;
             string ret = realPath;
             foreach (var item in _pathTransDir) {
-                if(TryReplaceStart(ref ret, item.Key, item.Value))
+                if(TryReplace(ref ret, item.Key, item.Value))
                     break;
             }
             return ret;
