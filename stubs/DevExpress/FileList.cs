@@ -1,4 +1,4 @@
-// Stand-in for the DevExpress members the file list (015) calls: the grid view's ValidatingEditor,
+// Stand-in for the DevExpress members the file list (FileListPart) calls: the grid view's ValidatingEditor,
 // raised with the text of a cell being edited before the grid takes it; and the grid's showing of
 // rows whose binding source is typed by an interface (rows that implement it explicitly).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraGrid, the part the message lists (027, 028) rely on: a grid that
+// Stand-in for DevExpress.XtraGrid, the part the message lists (MessageHistoryListPart, MessageListPart) rely on: a grid that
 // holds rows always has a focused row, so the first row takes the focus when rows arrive in a
 // grid that has none.
 using System;

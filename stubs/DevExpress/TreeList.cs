@@ -178,7 +178,7 @@ namespace DevExpress.XtraTreeList
         public TreeList()
         {
             DrawMode = TreeViewDrawMode.OwnerDrawText;
-            // The client's skin (013's CaramelBlack) is dark: light captions on a dark ground.
+            // The client's skin (DevExpress.UserSkins' CaramelBlack) is dark: light captions on a dark ground.
             BackColor = Color.FromArgb(64, 64, 64);
             ForeColor = Color.White;
             HideSelection = false;

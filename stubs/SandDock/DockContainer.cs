@@ -12,7 +12,7 @@ namespace TD.SandDock
     public class DockContainer : ContainerControl
     {
         private static readonly RendererBase DefaultRenderer = new Office2007Renderer();
-        // Tabs of panes without an image get this blank one (033's tab painters draw the image
+        // Tabs of panes without an image get this blank one (SandDockThemeLib's tab painters draw the image
         // unconditionally).
         private static readonly Image BlankTabImage = new Bitmap(16, 16);
 
