@@ -34,15 +34,8 @@ namespace TeldaFen.Tests
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.MyMessageStation", "MyMessageStation", out root);
             Control folderView = shell.Controls.Find("MessageFolderView", true).First(c => c.Visible);
-            List<string> folders = new List<string>();
-            Stack<TreeNode> nodes = new Stack<TreeNode>(((TreeView)folderView.Controls.Find("treeList1", true)[0]).Nodes.Cast<TreeNode>());
-            while (nodes.Count > 0)
-            {
-                TreeNode node = nodes.Pop();
-                folders.Add((node.Parent == null ? "" : node.Parent.Text + "/") + node.Text);
-                foreach (TreeNode child in node.Nodes)
-                    nodes.Push(child);
-            }
+            List<string> folders = BackupBriefcaseTests.Nodes(((TreeView)folderView.Controls.Find("treeList1", true)[0]).Nodes)
+                .Select(node => (node.Parent == null ? "" : node.Parent.Text + "/") + node.Text).ToList();
             messages.DeleteMsgFolder(archive.Id);
 
             // The compose window and the receiver picker are modal: a timer does the user's part,
