@@ -44,14 +44,14 @@ namespace TeldaFen.Client.FileSystemServiceModule
         /// <summary>
         /// Each item is enqueued before its children, so a folder is created at the target before
         /// anything is copied into it. A folder that can move in one step on the same root is not
-        /// expanded.
+        /// expanded, unless a folder of its name already stands at the target.
         /// </summary>
         private void ConstructWorkingQueue(IEnumerable<IBasicFile> srcFiles, IFolder targetFolder)
         {
             foreach (IBasicFile f in srcFiles)
             {
                 _itemList.Enqueue(new FileTransferInfo(f, targetFolder));
-                if (!CanDirectMove(f, targetFolder))
+                if (!CanDirectMove(f, targetFolder) || Directory.Exists(Path.Combine(targetFolder.FullPath, Path.GetFileName(f.FullPath))))
                 {
                     IFolder folder = f as IFolder;
                     if (folder != null)
@@ -287,7 +287,7 @@ namespace TeldaFen.Client.FileSystemServiceModule
             IFolder srcFolder = _currentItem.Source as IFolder;
             string targetFolder = System.IO.Path.Combine(_currentItem.TargetFolder.FullPath, System.IO.Path.GetFileName(srcFolder.FullPath));
             // An existing target folder is reused without a prompt and without a Succeed event;
-            // its contents still come through the queue.
+            // its contents still come through the queue, and a moved source goes once emptied.
             if (!System.IO.Directory.Exists(targetFolder))
             {
                 if (CanDirectMove(srcFolder, _currentItem.TargetFolder))
@@ -302,6 +302,8 @@ namespace TeldaFen.Client.FileSystemServiceModule
                 }
                 FireItemProcessEvent(ProcessState.Done, 0L);
             }
+            else if (_isMove)
+                _movedFolders.Add(srcFolder);
         }
 
         private FileMoveCopyOption ChooseOptionWhenError(string info, FileMoveCopyOption option)

@@ -82,6 +82,30 @@ namespace TeldaFen.Tests
         }
 
         [Fact]
+        public void CuttingAFolderIntoOneThatHoldsAFolderOfItsNameMovesItsFilesThere()
+        {
+            string from = Path.Combine(_server.DataFolder, "Public", "cut-from");
+            string to = Path.Combine(_server.DataFolder, "Public", "cut-to");
+            Directory.CreateDirectory(Path.Combine(from, "shots"));
+            Directory.CreateDirectory(Path.Combine(to, "shots"));
+            File.WriteAllText(Path.Combine(from, "shots", "take1.txt"), "1");
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
+
+            ServerFixture.Select(shell, "Public", "cut-from");
+            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
+            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "shots"))).Selected = true;
+            ServerFixture.MenuItem(shell, "Cut").PerformClick();
+            ServerFixture.Select(shell, "Public", "cut-to");
+            ServerFixture.MenuItem(shell, "Paste").PerformClick();
+            ServerFixture.Close(shell);
+
+            Assert.Equal("1", File.ReadAllText(Path.Combine(to, "shots", "take1.txt")));
+            Assert.False(Directory.Exists(Path.Combine(from, "shots")));
+        }
+
+        [Fact]
         public void ASearchInAServerSectionListsTheFilesWhoseNameMatches()
         {
             string folder = Path.Combine(_server.DataFolder, "Public", "search-here");
