@@ -306,9 +306,9 @@ namespace TeldaFen.Client.FilePropertyPart
             // GetDirectoryName returns null for a root path.
             this.labelLocation.Text = _presenter.PathTranslator.ToDisplayPath(System.IO.Path.GetDirectoryName(file.FullPath));
             this.labelSize.Text = Tools.GenerateSizeString(file.Size);
-            this.labelCreateTime.Text = file.LastModifyTime.ToString(Properties.Resources.DatetimeFormat);
+            this.labelCreateTime.Text = System.IO.File.GetCreationTime(file.FullPath).ToString(Properties.Resources.DatetimeFormat);
             this.labelModifyTime.Text = file.LastModifyTime.ToString(Properties.Resources.DatetimeFormat);
-            this.labelAccessTime.Text = file.LastModifyTime.ToString(Properties.Resources.DatetimeFormat);
+            this.labelAccessTime.Text = System.IO.File.GetLastAccessTime(file.FullPath).ToString(Properties.Resources.DatetimeFormat);
         }
 
         /// <summary>

@@ -162,6 +162,35 @@ namespace TeldaFen.Tests
             Assert.Equal(50L * 1024 * 1024, ProxyGroup.Inst.FilePmsSvc.GetFolderDiskQuota(folder).Quota);
         }
 
+        [Fact]
+        public void AFilesPropertiesShowWhenItWasLastRead()
+        {
+            string file = Path.Combine(_server.DataFolder, "Public", "times-docs", "clip.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "clip");
+            File.SetLastWriteTime(file, new DateTime(2021, 3, 4, 5, 6, 7));
+            File.SetLastAccessTime(file, new DateTime(2020, 1, 2, 3, 4, 5));
+            _server.LogOnAs("admin", "admin");
+            WorkItem root;
+            ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
+            ServerFixture.Select(shell, "Public", "times-docs");
+            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
+            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "clip.txt"))).Selected = true;
+
+            // The file list's menu opens the dialog; its general page is read, then it is cancelled.
+            string shown = null;
+            using (Steps(() => With<Form>(f => Part<TeldaFen.Client.FilePropertyPart.FilePropView>(f) != null, f =>
+                    {
+                        shown = Find<Control>(f, "labelAccessTime").Text;
+                        ServerFixture.Click(f, "buttonCancel");
+                    })))
+                ((ToolStripItem)typeof(TeldaFen.Client.FileListPart.FileListView).GetField("propertyToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(Part<TeldaFen.Client.FileListPart.FileListView>(shell))).PerformClick();
+            ServerFixture.Close(shell);
+
+            Assert.Equal(File.GetLastAccessTime(file).ToString("yyyy年M月d日, HH:mm:ss"), shown);
+        }
+
         /// <summary>
         /// Does the user's part in modal windows: every 200 ms the current step runs, and the next
         /// one waits until it reports that it acted.
