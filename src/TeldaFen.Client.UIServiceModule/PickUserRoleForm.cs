@@ -12,7 +12,7 @@ namespace TeldaFen.Client.UIServiceModule
         private List<int> _keys = new List<int>();
         private bool _multiSelect;
 
-        private PickUserRoleForm(string title, Dictionary<int, string> dic, bool multiSelect)
+        private PickUserRoleForm(string title, Dictionary<int, string> dic, bool multiSelect, IEnumerable<int> selectedKeys)
         {
             InitializeComponent();
             _multiSelect = multiSelect;
@@ -25,17 +25,17 @@ namespace TeldaFen.Client.UIServiceModule
             buttonSelectAll.Visible = multiSelect;
             buttonSelectNone.Visible = multiSelect;
 
-            FillCheckedList(checkedListItems, _keys, dic, null);
+            FillCheckedList(checkedListItems, _keys, dic, selectedKeys);
         }
 
         public static PickUserRoleForm CreateSingleUserSelectForm(string title, Dictionary<int, string> dic)
         {
-            return new PickUserRoleForm(title, dic, false);
+            return new PickUserRoleForm(title, dic, false, null);
         }
 
-        public static PickUserRoleForm CreateMultiSelectForm(string title, Dictionary<int, string> dic)
+        public static PickUserRoleForm CreateMultiSelectForm(string title, Dictionary<int, string> dic, IEnumerable<int> selectedKeys)
         {
-            return new PickUserRoleForm(title, dic, true);
+            return new PickUserRoleForm(title, dic, true, selectedKeys);
         }
 
         /// <summary>

@@ -1,6 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using TeldaFen.Client;
+using TeldaFen.Client.UIServiceModule;
 using TeldaFen.Client.WebServiceProxyModule;
 using TeldaFen.Interface;
 using TeldaFen.Interface.Services;
@@ -53,6 +57,37 @@ namespace TeldaFen.Tests
             Assert.Equal(Permission.Full, RightsOf("erin", rights, folder));
             Assert.True(rights.CanSetPermission(folder));
             Assert.Equal(Permission.None, RightsOf("dave", rights, folder));
+        }
+
+        [Fact]
+        public void PickingUsersAgainStartsFromThoseAlreadyPicked()
+        {
+            _server.LogOnAs("admin", "admin");
+            WorkItem root = ServerFixture.CreateRootWorkItem("TeldaFen.Client.WebServiceProxyModule", "TeldaFen.Client.DefaultUILayoutTheme",
+                "TeldaFen.Client.UILayout", "TeldaFen.Client.UIServiceModule");
+            IAccountManageService accounts = root.Services.Get<IAccountManageService>();
+            accounts.AddUser(root.Services.Get<IDataStructProvideService>().CreateUser(0, "kim", "", "Kim", "pw"));
+            int kim = FindUser(accounts, "kim");
+
+            // The user confirms the picker as it comes up, without ticking anything.
+            IList<int> picked;
+            bool confirmed = false;
+            using (Timer user = new Timer())
+            {
+                user.Interval = 200;
+                user.Tick += delegate
+                {
+                    Form form = Application.OpenForms.OfType<PickUserRoleForm>().FirstOrDefault();
+                    if (form != null && !confirmed)
+                    {
+                        confirmed = true;
+                        ServerFixture.Click(form, "buttonOK");
+                    }
+                };
+                user.Start();
+                picked = root.Services.Get<IUserRolePickDlgService>().PickUsers("Users", new[] { kim });
+            }
+            Assert.Equal(new[] { kim }, picked);
         }
 
         private Permission RightsOf(string user, IUserPermissionService rights, string folder)

@@ -108,7 +108,7 @@ namespace TeldaFen.Client.UIServiceModule.Services
 		private IList<int> PickMultiFrom(string title, Dictionary<int, string> dic, IEnumerable<int> selectedUserIdList)
 		{
 			// Returns null on cancel, and an empty list when OK is pressed with nothing selected.
-			PickUserRoleForm form = PickUserRoleForm.CreateMultiSelectForm(title, dic);
+			PickUserRoleForm form = PickUserRoleForm.CreateMultiSelectForm(title, dic, selectedUserIdList);
             this._uILayout.InitUILayout((Control)form);
 
 			if(((Form)form).ShowDialog() == DialogResult.OK)
