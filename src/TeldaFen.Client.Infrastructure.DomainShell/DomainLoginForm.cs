@@ -272,8 +272,13 @@ namespace TeldaFen.Client.Infrastructure.DomainShell
                             process.StartInfo.UseShellExecute = false;
                             process.StartInfo.FileName = strExePath;
                             process.StartInfo.WorkingDirectory = Path.GetDirectoryName(strExePath);
-                            process.StartInfo.Arguments = QuoteArgument("/server=" + ProxyGroup.Inst.DomainSvc.GetDomainServer(vsUser.DomainServerId).ServerIP) + " " + QuoteArgument("/username=" + vsUser.UserName) + " " + QuoteArgument("/password=" + vsUser.Password) + " /minimize";
+                            process.StartInfo.RedirectStandardInput = true;
+                            process.StartInfo.Arguments = QuoteArgument("/server=" + ProxyGroup.Inst.DomainSvc.GetDomainServer(vsUser.DomainServerId).ServerIP) + " " + QuoteArgument("/username=" + vsUser.UserName) + " /password-stdin /minimize";
                             process.Start();
+                            // The password goes on the shell's standard input, not on its command line,
+                            // where other processes could read it.
+                            process.StandardInput.WriteLine(vsUser.Password);
+                            process.StandardInput.Close();
                             process.WaitForInputIdle();
                         }
                         finally

@@ -14,8 +14,9 @@ namespace TeldaFen.Client.LogOnModule
 {
     /// <summary>
     /// The log-on dialog of the shell. It closes with OK only once the server has accepted the
-    /// user; a refusal is shown and the dialog stays. Given /username= and /password= on the
-    /// command line it logs on by itself without showing, unless the AutoLogOn setting is "false".
+    /// user; a refusal is shown and the dialog stays. Given /username= and /password= (or
+    /// /password-stdin) on the command line it logs on by itself without showing, unless the
+    /// AutoLogOn setting is "false".
     /// </summary>
     public partial class LoginForm : XtraForm
     {
@@ -81,7 +82,8 @@ namespace TeldaFen.Client.LogOnModule
         }
 
         /// <summary>
-        /// /server=, /username= and /password= fill the boxes; /minimize starts the shell minimized
+        /// /server=, /username= and /password= fill the boxes, /password-stdin takes the password
+        /// from the first line of the standard input; /minimize starts the shell minimized
         /// after an automatic log-on. Before a re-logon restart the shell writes AutoLogOn=false,
         /// so that start shows the dialog; the setting is turned back here for the starts after it.
         /// </summary>
@@ -103,6 +105,11 @@ namespace TeldaFen.Client.LogOnModule
                 else if (arg.StartsWith("/password=", StringComparison.OrdinalIgnoreCase))
                 {
                     password = arg.Substring("/password=".Length);
+                    textBoxPwd.Text = password;
+                }
+                else if (string.Equals(arg, "/password-stdin", StringComparison.OrdinalIgnoreCase))
+                {
+                    password = Console.In.ReadLine();
                     textBoxPwd.Text = password;
                 }
                 else if (string.Equals(arg, "/minimize", StringComparison.OrdinalIgnoreCase))
