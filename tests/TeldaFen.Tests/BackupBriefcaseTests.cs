@@ -174,8 +174,7 @@ namespace TeldaFen.Tests
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
             ServerFixture.Select(shell, "Public", "times-docs");
-            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
-            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "clip.txt"))).Selected = true;
+            DataGridView files = ServerFixture.SelectFile(shell, "clip.txt");
 
             // The file list's menu opens the dialog; its general page is read, then it is cancelled.
             string shown = null;
@@ -184,8 +183,7 @@ namespace TeldaFen.Tests
                         shown = Find<Control>(f, "labelAccessTime").Text;
                         ServerFixture.Click(f, "buttonCancel");
                     })))
-                ((ToolStripItem)typeof(TeldaFen.Client.FileListPart.FileListView).GetField("propertyToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .GetValue(Part<TeldaFen.Client.FileListPart.FileListView>(shell))).PerformClick();
+                ((ContextMenuStrip)files.ContextMenuStrip).Items["propertyToolStripMenuItem"].PerformClick();
             ServerFixture.Close(shell);
 
             Assert.Equal(File.GetLastAccessTime(file).ToString("yyyy年M月d日, HH:mm:ss"), shown);

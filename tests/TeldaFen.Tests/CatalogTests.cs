@@ -61,8 +61,7 @@ namespace TeldaFen.Tests
             WorkItem root;
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
             ServerFixture.Select(shell, "Public", "catalog-clips");
-            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
-            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "clip.txt"))).Selected = true;
+            DataGridView files = ServerFixture.SelectFile(shell, "clip.txt");
 
             // Before any template exists the dialog opens with an empty template box and 关闭
             // closes it; a dialog still open after ten seconds is closed and fails the test.

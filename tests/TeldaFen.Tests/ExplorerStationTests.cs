@@ -54,8 +54,7 @@ namespace TeldaFen.Tests
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
 
             ServerFixture.Select(shell, "Public", "paste-from");
-            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
-            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "report.txt"))).Selected = true;
+            ServerFixture.SelectFile(shell, "report.txt");
             ServerFixture.MenuItem(shell, "Copy").PerformClick();
             ServerFixture.Select(shell, "Public", "paste-to");
             // The question comes up in a modal window while the progress window runs.
@@ -94,8 +93,7 @@ namespace TeldaFen.Tests
             ShellForm shell = ServerFixture.ShowStation("TeldaFen.Client.ExplorerStation", "ExplorerStation1", out root);
 
             ServerFixture.Select(shell, "Public", "cut-from");
-            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
-            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, "shots"))).Selected = true;
+            ServerFixture.SelectFile(shell, "shots");
             ServerFixture.MenuItem(shell, "Cut").PerformClick();
             ServerFixture.Select(shell, "Public", "cut-to");
             ServerFixture.MenuItem(shell, "Paste").PerformClick();

@@ -177,6 +177,17 @@ namespace TeldaFen.Tests
         }
 
         /// <summary>
+        /// Selects the file of that name in the explorer's file list, as a click on it does, and
+        /// gives the list.
+        /// </summary>
+        public static DataGridView SelectFile(Control shell, string name)
+        {
+            DataGridView files = (DataGridView)shell.Controls.Find("gridControlFiles", true).First(c => c.Visible);
+            files.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, name))).Selected = true;
+            return files;
+        }
+
+        /// <summary>
         /// Clicks the button of that name below the control, as a user does.
         /// </summary>
         public static void Press(Control parent, string button)
